@@ -1,0 +1,15 @@
+using Valvovio.IO.Mail;
+
+namespace Valvovio.Net.Mail
+{
+    /// <summary>
+    /// Base class for accounts
+    /// </summary>
+    public abstract class Account
+    {
+        protected Account()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Xml;
+using Valvovio.Mips.Xml.Editor.Lib;
+using Valvovio.Mips.Xml.Editor.Lanugages;
+
+namespace Valvovio.Mips.Xml.Editor.XmlConverter.Standard
+{
+    public enum TransferType
+    {
+        None,
+        PdfFromDisk,
+        XmlFromDisk,
+        EnfoReceive,
+        EnfoSend,
+        FileCollector,
+        FtpExport
+    }
+}
