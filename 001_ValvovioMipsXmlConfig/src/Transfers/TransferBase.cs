@@ -14,7 +14,7 @@ namespace Valvovio.Mips.Xml.Config.Transfers
         /// <param name="transferType"></param>
         protected TransferBase(TransferType transferType)
         {
-            if (!Enum.IsDefined(typeof(TransferType), transferType) || transferType == TransferType.Null)
+            if (!Enum.IsDefined(typeof(TransferType), transferType) || transferType == TransferType.None)
             {
                 throw new ArgumentNullException("TransferType");
             }

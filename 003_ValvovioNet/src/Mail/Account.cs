@@ -1,5 +1,3 @@
-using Valvovio.IO.Mail;
-
 namespace Valvovio.Net.Mail
 {
     /// <summary>

@@ -8,9 +8,6 @@ using System.Threading;
 using System.Xml.Serialization;
 
 using Valvovio.IO;
-using Valvovio.IO.Exit;
-using Valvovio.IO.Ralnolix;
-using Valvovio.IO.Ralnolix.Generated;
 
 #endregion
 
