@@ -1,5 +1,5 @@
 using Valvovio.Mips.Xml.Config;
-using Valvovio.Mips.Xml.Config.Globals;
+using static Valvovio.Mips.Xml.Config.Globals;
 using Valvovio.Mips.Xml.Config.Transfers;
 using Valvovio.Mips.Xml.Editor.Lib.Controller;
 using System;
@@ -228,9 +228,9 @@ namespace Valvovio.Mips.Xml.Editor.Lib
                             }
                             break;
 
-                        case ServiceName.FTPEXPORT:
+                        case ServiceName.VALVOVIOFTPEXPORT:
                             {
-                                string path = FolderUtility.PathToExe(ServicesUtility.getServiceExeInstallFolder(name), ServiceName.FTPEXPORT);
+                                string path = FolderUtility.PathToExe(ServicesUtility.getServiceExeInstallFolder(name), ServiceName.VALVOVIOFTPEXPORT);
                                 System.Version version = FolderUtility.GetApplicationVersionFromExePath(path);
 
                                 // Fix the path if not exists file.
@@ -252,9 +252,9 @@ namespace Valvovio.Mips.Xml.Editor.Lib
                             }
                             break;
 
-                        case ServiceName.FTPIMPORT:
+                        case ServiceName.VALVOVIOFTPIMPORT:
                             {
-                                string path = FolderUtility.PathToExe(ServicesUtility.getServiceExeInstallFolder(name), ServiceName.FTPIMPORT);
+                                string path = FolderUtility.PathToExe(ServicesUtility.getServiceExeInstallFolder(name), ServiceName.VALVOVIOFTPIMPORT);
                                 System.Version version = FolderUtility.GetApplicationVersionFromExePath(path);
 
                                 // Fix the path if not exists file.
@@ -276,9 +276,9 @@ namespace Valvovio.Mips.Xml.Editor.Lib
                             }
                             break;
 
-                        case ServiceName.FILECOLLECTOR:
+                        case ServiceName.VALVOVIOFILECOLLECTOR:
                             {
-                                string path = FolderUtility.PathToExe(ServicesUtility.getServiceExeInstallFolder(name), ServiceName.FILECOLLECTOR);
+                                string path = FolderUtility.PathToExe(ServicesUtility.getServiceExeInstallFolder(name), ServiceName.VALVOVIOFILECOLLECTOR);
                                 System.Version version = FolderUtility.GetApplicationVersionFromExePath(path);
 
                                 // Fix the path if not exists file.
@@ -344,30 +344,30 @@ namespace Valvovio.Mips.Xml.Editor.Lib
                 }
 
                 // FTPIMPORT.
-                if (this.IsServiceInstalled(ServiceName.FTPIMPORT))
+                if (this.IsServiceInstalled(ServiceName.VALVOVIOFTPIMPORT))
                 {
-                    string path = this.GetServiceControlInstallFolder(ServiceName.FTPIMPORT);
-                    string xmlpath = FolderUtility.getSettingsfile(path, ServiceName.FTPIMPORT);
+                    string path = this.GetServiceControlInstallFolder(ServiceName.VALVOVIOFTPIMPORT);
+                    string xmlpath = FolderUtility.getSettingsfile(path, ServiceName.VALVOVIOFTPIMPORT);
 
                     if (File.Exists(xmlpath))
                         return xmlpath;
                 }
 
                 // FTPEXPORT.
-                if (this.IsServiceInstalled(ServiceName.FTPEXPORT))
+                if (this.IsServiceInstalled(ServiceName.VALVOVIOFTPEXPORT))
                 {
-                    string path = this.GetServiceControlInstallFolder(ServiceName.FTPEXPORT);
-                    string xmlpath = FolderUtility.getSettingsfile(path, ServiceName.FTPEXPORT);
+                    string path = this.GetServiceControlInstallFolder(ServiceName.VALVOVIOFTPEXPORT);
+                    string xmlpath = FolderUtility.getSettingsfile(path, ServiceName.VALVOVIOFTPEXPORT);
 
                     if (File.Exists(xmlpath))
                         return xmlpath;
                 }
 
                 // FILECOLLECTOR.
-                if (this.IsServiceInstalled(ServiceName.FILECOLLECTOR))
+                if (this.IsServiceInstalled(ServiceName.VALVOVIOFILECOLLECTOR))
                 {
-                    string path = this.GetServiceControlInstallFolder(ServiceName.FILECOLLECTOR);
-                    string xmlpath = FolderUtility.getSettingsfile(path, ServiceName.FILECOLLECTOR);
+                    string path = this.GetServiceControlInstallFolder(ServiceName.VALVOVIOFILECOLLECTOR);
+                    string xmlpath = FolderUtility.getSettingsfile(path, ServiceName.VALVOVIOFILECOLLECTOR);
 
                     if (File.Exists(xmlpath))
                         return xmlpath;

@@ -1,4 +1,4 @@
-using Valvovio.Mips.Xml.Config.Globals;
+using static Valvovio.Mips.Xml.Config.Globals;
 using System;
 using System.IO;
 using System.Reflection;

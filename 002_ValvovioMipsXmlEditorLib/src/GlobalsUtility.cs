@@ -1,4 +1,4 @@
-using Valvovio.Mips.Xml.Config.Globals;
+using static Valvovio.Mips.Xml.Config.Globals;
 using System;
 using System.Security.Permissions;
 
@@ -22,20 +22,20 @@ namespace Valvovio.Mips.Xml.Editor.Lib
                     return ServiceName.MIPS2;
 
                 // Is FtpExport ?
-                if (upperCase.Equals(ServiceName.FTPEXPORT.ToString()))
-                    return ServiceName.FTPEXPORT;
+                if (upperCase.Equals(ServiceName.VALVOVIOFTPEXPORT.ToString()))
+                    return ServiceName.VALVOVIOFTPEXPORT;
 
                 // Is FtpImport ?
-                if (upperCase.Equals(ServiceName.FTPIMPORT.ToString()))
-                    return ServiceName.FTPIMPORT;
+                if (upperCase.Equals(ServiceName.VALVOVIOFTPIMPORT.ToString()))
+                    return ServiceName.VALVOVIOFTPIMPORT;
 
                 // Is FileCollector ?
-                if (upperCase.Equals(ServiceName.FILECOLLECTOR.ToString()))
-                    return ServiceName.FILECOLLECTOR;
+                if (upperCase.Equals(ServiceName.VALVOVIOFILECOLLECTOR.ToString()))
+                    return ServiceName.VALVOVIOFILECOLLECTOR;
 
                 // Is MipsXmlEditor ?
-                if (upperCase.Equals(ServiceName.MIPSXMLEDITOR.ToString()))
-                    return ServiceName.MIPSXMLEDITOR;
+                if (upperCase.Equals(ServiceName.EDITOR.ToString()))
+                    return ServiceName.EDITOR;
 
 
                 throw new NotImplementedException();
@@ -50,9 +50,9 @@ namespace Valvovio.Mips.Xml.Editor.Lib
             {
                 ServiceName.MIPS,
                 ServiceName.MIPS2,
-                ServiceName.FTPEXPORT,
-                ServiceName.FTPIMPORT,
-                ServiceName.FILECOLLECTOR
+                ServiceName.VALVOVIOFTPEXPORT,
+                ServiceName.VALVOVIOFTPIMPORT,
+                ServiceName.VALVOVIOFILECOLLECTOR
             };
 
             return services;
@@ -64,10 +64,10 @@ namespace Valvovio.Mips.Xml.Editor.Lib
             {
                 ServiceName.MIPS,
                 ServiceName.MIPS2,
-                ServiceName.FTPEXPORT,
-                ServiceName.FTPIMPORT,
-                ServiceName.FILECOLLECTOR,
-                ServiceName.MIPSXMLEDITOR
+                ServiceName.VALVOVIOFTPEXPORT,
+                ServiceName.VALVOVIOFTPIMPORT,
+                ServiceName.VALVOVIOFILECOLLECTOR,
+                ServiceName.EDITOR
             };
 
             return services;
@@ -83,17 +83,17 @@ namespace Valvovio.Mips.Xml.Editor.Lib
                 case ServiceName.MIPS2:
                     return "Invoice Processing Service 2";
 
-                case ServiceName.FTPEXPORT:
+                case ServiceName.VALVOVIOFTPEXPORT:
                     return "FTP Export Service";
 
-                case ServiceName.FTPIMPORT:
+                case ServiceName.VALVOVIOFTPIMPORT:
                     return "FTP Import Service";
 
-                case ServiceName.FILECOLLECTOR:
+                case ServiceName.VALVOVIOFILECOLLECTOR:
                     return "File Collector Service";
 
 
-                case ServiceName.MIPSXMLEDITOR:
+                case ServiceName.EDITOR:
                     return "Mips Xml Editor";
 
                 default:
@@ -113,16 +113,16 @@ namespace Valvovio.Mips.Xml.Editor.Lib
                 case ServiceName.MIPS2:
                     return "mips.xml";
 
-                case ServiceName.FTPEXPORT:
+                case ServiceName.VALVOVIOFTPEXPORT:
                     return "ftpexport.xml";
 
-                case ServiceName.FTPIMPORT:
+                case ServiceName.VALVOVIOFTPIMPORT:
                     return "ftpimport.xml";
 
-                case ServiceName.FILECOLLECTOR:
+                case ServiceName.VALVOVIOFILECOLLECTOR:
                     return "filecollector.xml";
 
-                case ServiceName.MIPSXMLEDITOR:
+                case ServiceName.EDITOR:
                     return string.Empty;
 
                 default:
@@ -140,16 +140,16 @@ namespace Valvovio.Mips.Xml.Editor.Lib
                 case ServiceName.MIPS2:
                     return "MIPS2.exe";
 
-                case ServiceName.FTPEXPORT:
+                case ServiceName.VALVOVIOFTPEXPORT:
                     return "ValvovioFTPExport.exe";
 
-                case ServiceName.FTPIMPORT:
+                case ServiceName.VALVOVIOFTPIMPORT:
                     return "ValvovioFTPImport.exe";
 
-                case ServiceName.FILECOLLECTOR:
+                case ServiceName.VALVOVIOFILECOLLECTOR:
                     return "ValvovioFileCollector.exe";
 
-                case ServiceName.MIPSXMLEDITOR:
+                case ServiceName.EDITOR:
                     return "MipsXmlEditor.exe";
 
                 default:

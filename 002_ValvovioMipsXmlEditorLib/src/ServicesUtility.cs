@@ -1,7 +1,7 @@
 using System;
 using System.Xml;
 using System.Security.Permissions;
-using Valvovio.Mips.Xml.Config.Globals;
+using static Valvovio.Mips.Xml.Config.Globals;
 
 namespace Valvovio.Mips.Xml.Editor.Lib
 {

@@ -8,16 +8,14 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Drawing;
 
-using Valvovio.Mips.Xml.Config.Globals;
+using static Valvovio.Mips.Xml.Config.Globals;
 
 using Valvovio.Mips.Xml.Config.Settings;
 using Valvovio.Mips.Xml.Config.Transfers;
-using Valvovio.Mips.Xml.Config.Exceptions;
 using Valvovio.Mips.Xml.Config.Validation;
 
 using Valvovio.Mips.Xml.Editor.Lib;
 using Valvovio.Mips.Xml.Editor.Lib.Controller;
-using Valvovio.Mips.Xml.Editor.Lib.Exceptions;
 
 using SearchLogs = Valvovio.Mips.Xml.Editor.SearchLogs;
 using XmlConverter = Valvovio.Mips.Xml.Editor.XmlConverter;
@@ -2369,7 +2367,7 @@ namespace Valvovio.Mips.Xml.Editor
         public string cmdLineFileParameter { get; set; }
         public string StatusPath { get { return toolStripStatusLabelIniPath.Text; } set { toolStripStatusLabelIniPath.Text = value; } }
         public TabPage TabPageSelected { get; set; }
-        public int ChangesCounter { get { return changesCounter; } set { changesCounter = value; if (changesCounter > 0) { toolStripStatusLabelChanges.Text = Properties.Resources.EditorFormStatusFileUnsaved; } else { toolStripStatusLabelChanges.Text = Properties.Resources.msgfileSavedTitle; } } }
+        public int ChangesCounter { get { return changesCounter; } set { changesCounter = value; if (changesCounter > 0) { toolStripStatusLabelChanges.Text = Resources.EditorFormStatusFileUnsaved; } else { toolStripStatusLabelChanges.Text = Resources.msgfileSavedTitle; } } }
         #endregion Form
 
         public void AddToFormTitle(string text, bool overwrite)
@@ -2428,7 +2426,7 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception ex)
             {
-                this.ShowErrorBox(ex.ToString(), Properties.Resources.ErrorMsgInitTitle);
+                this.ShowErrorBox(ex.ToString(), Resources.ErrorMsgInitTitle);
             }
         }
 
@@ -2441,7 +2439,7 @@ namespace Valvovio.Mips.Xml.Editor
         {
             if (!string.IsNullOrEmpty(this.StatusPath) && this.ChangesCounter > 0)
             {
-                DialogResult dr = MessageBox.Show(this.StatusPath, Properties.Resources.ConfirmSavefileTitle, MessageBoxButtons.YesNoCancel);
+                DialogResult dr = MessageBox.Show(this.StatusPath, Resources.ConfirmSavefileTitle, MessageBoxButtons.YesNoCancel);
                 if (dr == DialogResult.Yes)
                 {
                     this.TabPageSelected.Focus();
@@ -2530,7 +2528,7 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception e)
             {
-                this.ShowErrorBox(e.ToString(), Properties.Resources.ErrorMsgTitle);
+                this.ShowErrorBox(e.ToString(), Resources.ErrorMsgTitle);
             }
         }
 
@@ -2565,7 +2563,7 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception e)
             {
-                this.ShowErrorBox(e.ToString(), Properties.Resources.ErrorMsgTitle);
+                this.ShowErrorBox(e.ToString(), Resources.ErrorMsgTitle);
             }
         }
 
@@ -2777,7 +2775,7 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception e)
             {
-                this.ShowErrorBox(e.ToString(), Properties.Resources.ErrorMsgTitle);
+                this.ShowErrorBox(e.ToString(), Resources.ErrorMsgTitle);
             }
         }
 
@@ -2806,14 +2804,14 @@ namespace Valvovio.Mips.Xml.Editor
         {
             try
             {
-                if (MessageBox.Show(Properties.Resources.ConfirmDeleteSettingTitle, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(Resources.ConfirmDeleteSettingTitle, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     this.transferbindingNavigator.BindingSource.RemoveCurrent();
                 }
             }
             catch (Exception ex)
             {
-                this.ShowErrorBox(ex.ToString(), Properties.Resources.ErrorMsgTitle);
+                this.ShowErrorBox(ex.ToString(), Resources.ErrorMsgTitle);
             }
         }
         #endregion navigator
@@ -2894,7 +2892,7 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception ex)
             {
-                this.ShowErrorBox(ex.ToString(), Properties.Resources.ErrorMsgTitle);
+                this.ShowErrorBox(ex.ToString(), Resources.ErrorMsgTitle);
             }
         }
 
@@ -2923,7 +2921,7 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception ex)
             {
-                this.ShowErrorBox(ex.ToString(), Properties.Resources.ErrorAppconfigTitle);
+                this.ShowErrorBox(ex.ToString(), Resources.ErrorAppconfigTitle);
             }
         }
 
@@ -2971,7 +2969,7 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception ex)
             {
-                this.ShowErrorBox(ex.ToString(), Properties.Resources.ErrorMsgMakeNewFileTitle);
+                this.ShowErrorBox(ex.ToString(), Resources.ErrorMsgMakeNewFileTitle);
             }
         }
 
@@ -2995,11 +2993,11 @@ namespace Valvovio.Mips.Xml.Editor
                     tabpage.Focus();
                 }
                 this.facade.SaveFiles();
-                MessageBox.Show(this.StatusPath, Properties.Resources.msgfileSavedTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(this.StatusPath, Resources.msgfileSavedTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
-                MessageBox.Show(Properties.Resources.msgNoFileSelected, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Resources.msgNoFileSelected, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -3024,7 +3022,7 @@ namespace Valvovio.Mips.Xml.Editor
                 using (System.Windows.Forms.OpenFileDialog openFileDialog1 = new System.Windows.Forms.OpenFileDialog())
                 {
                     openFileDialog1.Filter = "XML files (*.xml)|*.xml";
-                    openFileDialog1.Title = Properties.Resources.DialogOpenfileTitle;
+                    openFileDialog1.Title = Resources.DialogOpenfileTitle;
                     if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         this.facade.initialize_setInifileToCore(openFileDialog1.FileName);
@@ -3037,7 +3035,7 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception e)
             {
-                this.ShowErrorBox(e.ToString(), Properties.Resources.ErrorMsgTitle);
+                this.ShowErrorBox(e.ToString(), Resources.ErrorMsgTitle);
             }
         }
         #endregion Handle banner buttons
@@ -3220,12 +3218,12 @@ namespace Valvovio.Mips.Xml.Editor
                 }
                 else
                 {
-                    MessageBox.Show(d, Properties.Resources.msgfileNotFoundTitle);
+                    MessageBox.Show(d, Resources.msgfileNotFoundTitle);
                 }
             }
             catch (Exception e)
             {
-                this.ShowErrorBox(e.ToString(), Properties.Resources.ErrorMsgTitle);
+                this.ShowErrorBox(e.ToString(), Resources.ErrorMsgTitle);
             }
         }
 
@@ -3236,10 +3234,10 @@ namespace Valvovio.Mips.Xml.Editor
             {
                 switch (msc.MipsEnumServiceName)
                 {
-                    case ServiceName.VALVOVIOMIPS:
+                    case ServiceName.MIPS:
                         this.mnuMipsStatusToolStripMenuItem.Text = "Invoice Processing Service : " + msc.ServiceStatus;
                         break;
-                    case ServiceName.VALVOVIOMIPS2:
+                    case ServiceName.MIPS2:
                         this.mnuMips2StatusToolStripMenuItem.Text = "Invoice Processing Service 2 : " + msc.ServiceStatus;
                         break;
                     case ServiceName.VALVOVIOFTPEXPORT:
@@ -3348,7 +3346,7 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception e)
             {
-                this.ShowErrorBox(e.ToString(), Properties.Resources.ErrorMsgTitle);
+                this.ShowErrorBox(e.ToString(), Resources.ErrorMsgTitle);
             }
             finally
             {
@@ -3465,7 +3463,7 @@ namespace Valvovio.Mips.Xml.Editor
                 if (!Directory.Exists(tb.Text) && this.ValidateFields)
                 {
                     e.Cancel = true;
-                    MessageBox.Show(Properties.Resources.ValidateMsgDirsUncs, Properties.Resources.ValidateMsgDropdirsTitle);
+                    MessageBox.Show(Resources.ValidateMsgDirsUncs, Resources.ValidateMsgDropdirsTitle);
                 }
             }
             catch (FormatException)
@@ -3473,7 +3471,7 @@ namespace Valvovio.Mips.Xml.Editor
                 if (this.ValidateFields)
                 {
                     e.Cancel = true;
-                    MessageBox.Show(Properties.Resources.ValidateMsgDirectory);
+                    MessageBox.Show(Resources.ValidateMsgDirectory);
                 }
             }
         }
@@ -3493,7 +3491,7 @@ namespace Valvovio.Mips.Xml.Editor
                         if (!Directory.Exists(targetfolder) && this.ValidateFields)
                         {
                             e.Cancel = true;
-                            MessageBox.Show(Properties.Resources.ValidateMsgDirsUncs, Properties.Resources.ValidateMsgDropdirsTitle);
+                            MessageBox.Show(Resources.ValidateMsgDirsUncs, Resources.ValidateMsgDropdirsTitle);
                         }
                     }
                 }
@@ -3503,7 +3501,7 @@ namespace Valvovio.Mips.Xml.Editor
                 if (this.ValidateFields)
                 {
                     e.Cancel = true;
-                    MessageBox.Show(Properties.Resources.ValidateMsgDirectory);
+                    MessageBox.Show(Resources.ValidateMsgDirectory);
                 }
             }
         }
@@ -3523,7 +3521,7 @@ namespace Valvovio.Mips.Xml.Editor
                         if (!Directory.Exists(dropfolder) && this.ValidateFields)
                         {
                             e.Cancel = true;
-                            MessageBox.Show(Properties.Resources.ValidateMsgDirsUncs, Properties.Resources.ValidateMsgDropdirsTitle);
+                            MessageBox.Show(Resources.ValidateMsgDirsUncs, Resources.ValidateMsgDropdirsTitle);
                         }
                     }
                 }
@@ -3533,7 +3531,7 @@ namespace Valvovio.Mips.Xml.Editor
                 if (this.ValidateFields)
                 {
                     e.Cancel = true;
-                    MessageBox.Show(Properties.Resources.ValidateMsgDirectory);
+                    MessageBox.Show(Resources.ValidateMsgDirectory);
                 }
             }
         }
@@ -3548,7 +3546,7 @@ namespace Valvovio.Mips.Xml.Editor
                     if (!ValidationUtility.IsValidUrl(tb.Text) && this.ValidateFields)
                     {
                         e.Cancel = true;
-                        MessageBox.Show(Properties.Resources.ValidateMsgUrlExample, Properties.Resources.ErrorMsgUrlTitle);
+                        MessageBox.Show(Resources.ValidateMsgUrlExample, Resources.ErrorMsgUrlTitle);
                     }
                 }
                 catch (UriFormatException)
@@ -3569,7 +3567,7 @@ namespace Valvovio.Mips.Xml.Editor
                 if (!ValidationUtility.isValidGuid(txtBox.Text) && this.ValidateFields)
                 {
                     e.Cancel = true;
-                    MessageBox.Show(Properties.Resources.ValidateMsgGuid, Properties.Resources.ErrorMsgGuidTitle);
+                    MessageBox.Show(Resources.ValidateMsgGuid, Resources.ErrorMsgGuidTitle);
                 }
             }
             catch (FormatException)
@@ -3577,7 +3575,7 @@ namespace Valvovio.Mips.Xml.Editor
                 if (this.ValidateFields)
                 {
                     e.Cancel = true;
-                    MessageBox.Show(Properties.Resources.ValidateMsgGuid, Properties.Resources.ErrorMsgGuidTitle);
+                    MessageBox.Show(Resources.ValidateMsgGuid, Resources.ErrorMsgGuidTitle);
                 }
             }
         }
@@ -3594,7 +3592,7 @@ namespace Valvovio.Mips.Xml.Editor
                         if (!ValidationUtility.IsValidEmail((string)email) && this.ValidateFields)
                         {
                             e.Cancel = true;
-                            MessageBox.Show(Properties.Resources.msgNotValidEmail);
+                            MessageBox.Show(Resources.msgNotValidEmail);
                         }
                     }
                 }
@@ -3619,7 +3617,7 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception exc)
             {
-                this.ShowErrorBox(exc.ToString(), Properties.Resources.ErrorMsgTitle);
+                this.ShowErrorBox(exc.ToString(), Resources.ErrorMsgTitle);
             }
         }
 
@@ -3634,7 +3632,7 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception exc)
             {
-                this.ShowErrorBox(exc.ToString(), Properties.Resources.ErrorMsgTitle);
+                this.ShowErrorBox(exc.ToString(), Resources.ErrorMsgTitle);
             }
         }
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using Valvovio;
 using Valvovio.Mips.Xml.Config.Settings;
-using Valvovio.Mips.Xml.Config.Globals;
+using static Valvovio.Mips.Xml.Config.Globals;
 using Valvovio.Mips.Xml.Config.Validation;
 using Valvovio.Mips.Xml.Editor.Lib;
 using Valvovio.Mips.Xml.Editor.Updater;
@@ -154,7 +154,7 @@ namespace Valvovio.Mips.Xml.Editor
             try
             {
                 //list of servers to init
-                List<ServiceName> servers = GlobalsUtility.GetServices();
+                List<ServiceName> servers = new List<ServiceName>(GlobalsUtility.GetServices());
 
                 //init them all
                 foreach (var serverName in servers)
@@ -195,7 +195,7 @@ namespace Valvovio.Mips.Xml.Editor
         {
             switch (name)
             {
-                case ServiceName.Mips:
+                case ServiceName.MIPS:
                     #region Mips
                     Version ver = dal.GetServiceControlVersion(name);
 
@@ -235,7 +235,7 @@ namespace Valvovio.Mips.Xml.Editor
 
                     #endregion
                     break;
-                case ServiceName.Mips2:
+                case ServiceName.MIPS2:
                     #region Mips2
                     Version ver1 = dal.GetServiceControlVersion(name);
 
@@ -275,7 +275,7 @@ namespace Valvovio.Mips.Xml.Editor
 
                     #endregion
                     break;
-                case ServiceName.FtpExport:
+                case ServiceName.VALVOVIOFTPEXPORT:
                     #region FtpExport
                     Version ver2 = dal.GetServiceControlVersion(name);
 
@@ -316,7 +316,7 @@ namespace Valvovio.Mips.Xml.Editor
                     #endregion
                     break;
 
-                case ServiceName.FtpImport:
+                case ServiceName.VALVOVIOFTPIMPORT:
 
                     #region FtpImport
                     Version ver3 = dal.GetServiceControlVersion(name);
@@ -357,7 +357,7 @@ namespace Valvovio.Mips.Xml.Editor
                     #endregion
 
                     break;
-                case ServiceName.FileCollector:
+                case ServiceName.VALVOVIOFILECOLLECTOR:
                     #region FileCollector
                     Version ver4 = dal.GetServiceControlVersion(name);
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using Valvovio.Mips.Xml.Editor.Properties;
 using System.Diagnostics;
 
 

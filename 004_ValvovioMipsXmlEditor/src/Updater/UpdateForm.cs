@@ -634,7 +634,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                 if (Directory.Exists(appconfig.DownloadFolder) && File.Exists(setupFilePath)
                     && FolderUtility.GetFileMD5(setupFilePath) == obj.Md5)
                 {
-                    if (obj.SoftwareName == Globals.ServiceName.MipsXmlEditor)
+                    if (obj.SoftwareName == Globals.ServiceName.EDITOR)
                     {
                         using (var process = new System.Diagnostics.Process())
                         {
@@ -686,19 +686,19 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                 switch(controller.MipsEnumServiceName)
                 {
                     
-                    case Globals.ServiceName.Mips1:
+                    case Globals.ServiceName.MIPS:
                         SetStatus(String.Format(Editor.Resources.UpdateFormInstallingAndstoppingState, "Invoice Processing Service", controller.ServiceStatus));
                         break;
-                    case Globals.ServiceName.Mips2:
+                    case Globals.ServiceName.MIPS2:
                         SetStatus(String.Format(Editor.Resources.UpdateFormInstallingAndstoppingState, "Invoice Processing Service 2", controller.ServiceStatus));
                         break;
-                    case Globals.ServiceName.MipsFileExport:
+                    case Globals.ServiceName.VALVOVIOFTPEXPORT:
                         SetStatus(String.Format(Editor.Resources.UpdateFormInstallingAndstoppingState, "FTP Export Service", controller.ServiceStatus));
                         break;
-                    case Globals.ServiceName.MipsFileImport:
+                    case Globals.ServiceName.VALVOVIOFTPIMPORT:
                         SetStatus(String.Format(Editor.Resources.UpdateFormInstallingAndstoppingState, "FTP Import Service", controller.ServiceStatus));
                         break;
-                    case Globals.ServiceName.MipsFileCollector:
+                    case Globals.ServiceName.VALVOVIOFILECOLLECTOR:
                         SetStatus(String.Format(Editor.Resources.UpdateFormInstallingAndstoppingState, "File Collector Service", controller.ServiceStatus));
                         break;
                 }
@@ -753,7 +753,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater
             try
             {
                 var error = string.Empty;
-                if (ConnectionUtility.IsHttpConnected(appconfig.UpdateServerDownloadUrl + appconfig.UpdateServerFilename, ref error))
+                if (ConnectionUtility.IsHttpConnected(appconfig.UpdateServerDownloadUrl + appconfig.UpdateServerFilename, out error))
                 {
                     error = string.Empty;
                     using (var client = new DownloadClient(appconfig.UpdateServerDownloadUrl, Path.GetTempPath()))
@@ -799,42 +799,42 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                 {
                     switch (manifestInfo.SoftwareName)
                     {
-                        case Globals.ServiceName.Mips1:
-                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.Mips1))
+                        case Globals.ServiceName.MIPS:
+                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.MIPS))
                             {
-                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.Mips1);
+                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.MIPS);
                                 installedVersion = FolderUtility.GetApplicationVersionFromExePath(installedPath);
                             }
                             break;
-                        case Globals.ServiceName.Mips2:
-                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.Mips2))
+                        case Globals.ServiceName.MIPS2:
+                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.MIPS2))
                             {
-                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.Mips2);
+                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.MIPS2);
                                 installedVersion = FolderUtility.GetApplicationVersionFromExePath(installedPath);
                             }
                             break;
-                        case Globals.ServiceName.MipsFileExport:
-                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.MipsFileExport))
+                        case Globals.ServiceName.VALVOVIOFTPEXPORT:
+                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.VALVOVIOFTPEXPORT))
                             {
-                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.MipsFileExport);
+                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.VALVOVIOFTPEXPORT);
                                 installedVersion = FolderUtility.GetApplicationVersionFromExePath(installedPath);
                             }
                             break;
-                        case Globals.ServiceName.MipsFileImport:
-                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.MipsFileImport))
+                        case Globals.ServiceName.VALVOVIOFTPIMPORT:
+                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.VALVOVIOFTPIMPORT))
                             {
-                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.MipsFileImport);
+                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.VALVOVIOFTPIMPORT);
                                 installedVersion = FolderUtility.GetApplicationVersionFromExePath(installedPath);
                             }
                             break;
-                        case Globals.ServiceName.MipsFileCollector:
-                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.MipsFileCollector))
+                        case Globals.ServiceName.VALVOVIOFILECOLLECTOR:
+                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.VALVOVIOFILECOLLECTOR))
                             {
-                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.MipsFileCollector);
+                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.VALVOVIOFILECOLLECTOR);
                                 installedVersion = FolderUtility.GetApplicationVersionFromExePath(installedPath);
                             }
                             break;
-                        case Globals.ServiceName.MipsXmlEditor:
+                        case Globals.ServiceName.EDITOR:
                             // Ui version is from installation folder
                             installedPath = Path.Combine(Application.Path, "MipsXmlEditor.exe");
                             installedVersion = FolderUtility.GetApplicationVersionFromExePath(installedPath);

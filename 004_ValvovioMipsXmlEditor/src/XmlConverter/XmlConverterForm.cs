@@ -9,7 +9,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Valvovio.Mips.Xml.Editor.Properties;
 using System.IO;
 
 namespace Valvovio.Mips.Xml.Editor.XmlConverter

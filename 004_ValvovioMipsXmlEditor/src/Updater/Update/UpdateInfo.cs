@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using Valvovio.Mips.Xml.Config.Globals;
+using static Valvovio.Mips.Xml.Config.Globals;
 using Valvovio.Mips.Xml.Editor.Lib;
 using Valvovio.Mips.Xml.Editor.Updater.Download;
 

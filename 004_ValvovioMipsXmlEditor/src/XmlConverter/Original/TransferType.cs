@@ -1,10 +1,7 @@
 using System.Xml;
 using System.Windows.Forms;
 using Valvovio.Mips.Xml.Editor.Lib;
-using Valvovio.Mips.Xml.Editor.Ui;
-using Valvovio.Mips.Xml.Editor.Lanugages;
 using Valvovio.Mips.Xml.Editor.XmlConverter.Standard;
-using Valvovio.Mips.Xml.Editor.Ui.Style;
 
 namespace Valvovio.Mips.Xml.Editor.XmlConverter.Original
 {

@@ -1,6 +1,5 @@
 using System.Xml;
 using Valvovio.Mips.Xml.Editor.Lib;
-using Valvovio.Mips.Xml.Editor.Lanugages;
 
 namespace Valvovio.Mips.Xml.Editor.XmlConverter.Standard
 {

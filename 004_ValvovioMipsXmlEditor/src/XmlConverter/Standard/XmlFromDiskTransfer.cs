@@ -1,11 +1,6 @@
 using System.Xml;
 using System.Diagnostics;
 
-using Valvovio.Mips.Xml.Config.Settings.ConfigTransfer;
-using Valvovio.Mips.Xml.Config.Settings.ConfigCIP.CENTRAL_INVOICE_PROVIDER;
-using Valvovio.Mips.Xml.Editor.Utils;
-using Valvovio.Mips.Xml.Editor.XmlConverter.Standard.Email;
-using Valvovio.Mips.Xml.Editor.Log;
 using Valvovio.Ini;
 
 namespace Valvovio.Mips.Xml.Editor.XmlConverter.Standard
