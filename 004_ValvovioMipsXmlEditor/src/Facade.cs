@@ -929,8 +929,8 @@ namespace Valvovio.Mips.Xml.Editor
             editor.txtImportFtpUser.DataBindings.Add(new Binding("Text", editor.ImportTransferbindingSource, "FtpUser", true));
             editor.txtImportTitle.DataBindings.Add(new Binding("Text", editor.ImportTransferbindingSource, "Title", true));
             editor.chbImportBinarymode.DataBindings.Add(new Binding("Checked", editor.ImportTransferbindingSource, "UseBinaryMode", true));
-            editor.txtImportPdfDropFolder.DataBindings.Add(new Binding("Text", editor.ImportTransferbindingSource, "FinvoiceImportFolder", true));
-            editor.txtImportXmlDropFolder.DataBindings.Add(new Binding("Text", editor.ImportTransferbindingSource, "ScannedImportFolder", true));
+            editor.txtImportPdfDropFolder.DataBindings.Add(new Binding("Text", editor.ImportTransferbindingSource, "ScannedImportFolder", true));
+            editor.txtImportXmlDropFolder.DataBindings.Add(new Binding("Text", editor.ImportTransferbindingSource, "FinvoiceImportFolder", true));
             editor.txtImportFromFtpFolder.DataBindings.Add(new Binding("Text", editor.ImportTransferbindingSource, "FromFtpFolder", true));
             editor.txtImportPrimaryExtension.DataBindings.Add(new Binding("Text", editor.ImportTransferbindingSource, "FileExtPrimary", true));
             editor.txtImportSecondaryExtension.DataBindings.Add(new Binding("Text", editor.ImportTransferbindingSource, "FileExtSecondary", true));

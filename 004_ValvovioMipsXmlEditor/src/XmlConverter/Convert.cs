@@ -175,7 +175,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                 // added to the bare file name, as in mips_<ticks>.xml, so an earlier result is not
                 // overwritten.
                 addstring = addstring + "_" + DateTime.Now.Ticks.ToString();
-                savefilename = Path.ChangeExtension(addstring, ".xml");
+                savefilename = Path.Combine(Path.GetDirectoryName(savefilename), addstring + ".xml");
             }
             // Each startingFrom method assigns xmlFile first, so after one has run the field is
             // set here even if that method failed part way.
@@ -257,7 +257,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                 xmlsettings.Sender = settings.Sender;
                 xmlsettings.SmtpServer = settings.SmtpServer;
                 // Ignore receivers
-                xmlsettings.Subject = settings.Receivers;
+                xmlsettings.Subject = settings.Subject;
 
                 xmlFile.EmailSettings = xmlsettings;
 
@@ -375,7 +375,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                 xmlsettings.Sender = settings.Sender;
                 xmlsettings.SmtpServer = settings.SmtpServer;
                 // Ignore receivers for version 1.6
-                xmlsettings.Subject = settings.Receivers;
+                xmlsettings.Subject = settings.Subject;
 
                 xmlFile.EmailSettings = xmlsettings;
 
