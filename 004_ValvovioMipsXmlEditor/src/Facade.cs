@@ -576,7 +576,7 @@ namespace Valvovio.Mips.Xml.Editor
             {
                 string ErrorMsgImportSuccess = ex.ToString() + Environment.NewLine + ex.InnerException;
 
-                editor.ShowErrorBox( ErrorMsgImportSuccess, Resources.ErrorMsgServiceStartTitle);
+                editor.ShowErrorBox( ErrorMsgImportSuccess, Resources.ErrorMsgServiceStopTitle);
             }
 
             return false;

@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Valvovio.Mips.Xml.Config;
+using Valvovio.Mips.Xml.Config.Transfers;
+using Valvovio.Mips.Xml.Editor;
+using Xunit;
+
+namespace Valvovio.Tests
+{
+	/// <summary>
+	/// The installed MIPS service, registered as the service-manager stand-in (stubs/System.ServiceProcess)
+	/// reads it: a registry key with the ImagePath of the service's exe, its mips.xml beside it.
+	/// </summary>
+	public class ServiceTests : IDisposable
+	{
+		private const string Key = @"System\CurrentControlSet\Services\MIPS";
+		private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+		public ServiceTests()
+		{
+			Directory.CreateDirectory(folder);
+			File.Copy(typeof(EditorForm).Assembly.Location, Path.Combine(folder, "MIPS.exe"));
+			MipsXml mips = new MipsXml();
+			mips.Add(new FinvoiceXmlTransfer { Title = "installed" });
+			mips.EmailSettings = new Valvovio.Mips.Xml.Config.Settings.EmailSettings();
+			mips.SaveAs(Path.Combine(folder, "mips.xml"));
+		}
+
+		public void Dispose()
+		{
+			Registry.LocalMachine.DeleteSubKeyTree(Key, false);
+			Directory.Delete(folder, true);
+		}
+
+		private void Register()
+		{
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Key))
+			{
+				key.SetValue("ImagePath", "\"" + Path.Combine(folder, "MIPS.exe") + "\"");
+			}
+		}
+
+		[Fact]
+		public void StartWithoutAFileLoadsTheInstalledServicesXmlOrSaysThereIsNone()
+		{
+			Assert.Equal(new[] { Resources.ErrorMsgInitTitle }, Ui.Answer(DialogResult.OK, () => EditorTests.Open(string.Empty).Dispose()));
+
+			Register();
+			using (EditorForm editor = EditorTests.Open(string.Empty))
+			{
+				Assert.Equal(Path.Combine(folder, "mips.xml"), editor.StatusPath);
+				Assert.Equal("installed", editor.txtXmlTitle.Text);
+			}
+		}
+
+		[Fact]
+		public void ServiceMenuStartsAndStopsTheInstalledService()
+		{
+			Register();
+			using (EditorForm editor = EditorTests.Open(Path.Combine(folder, "mips.xml")))
+			{
+				ToolStripMenuItem service = (ToolStripMenuItem)Ui.Item(editor, "serviceToolStripMenuItem");
+				ToolStripItem status = Ui.Item(editor, "mnuMipsStatusToolStripMenuItem");
+				service.ShowDropDown();
+				Assert.Equal("Invoice Processing Service v1.8.0 : Stopped", status.Text);
+
+				Ui.Item(editor, "mnuMipsStartToolStripMenuItem").PerformClick();
+				Assert.Equal("Invoice Processing Service v1.8.0 : Running", status.Text);
+				Assert.Contains("Invoice Processing Service : Running", editor.Text);
+
+				Ui.Item(editor, "mnuMipsStopToolStripMenuItem").PerformClick();
+				Assert.Equal("Invoice Processing Service v1.8.0 : Stopped", status.Text);
+				service.HideDropDown();
+			}
+		}
+	}
+}
