@@ -2600,6 +2600,8 @@ namespace Valvovio.Mips.Xml.Editor
         {
             if (this.tabControl1.TabPages.Contains(tp))
             {
+                // Mono's TabControl throws when a page is removed while a later page is selected.
+                this.tabControl1.SelectedIndex = 0;
                 this.tabControl1.TabPages.Remove(tp);
             }
         }
@@ -2654,7 +2656,7 @@ namespace Valvovio.Mips.Xml.Editor
             {
                 var tb = sender as TabControl;
                 var tab_selected = tb.SelectedTab;
-                this.facade.Core.CopyFromIndex = -11;
+                this.facade.Core.CopyFromIndex = -10;
 
                 if (tab_selected != null)
                 {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Valvovio.Mips.Xml.Config;
@@ -45,7 +46,7 @@ namespace Valvovio.Tests
 		[Fact]
 		public void StartWithoutAFileLoadsTheInstalledServicesXmlOrSaysThereIsNone()
 		{
-			Assert.Equal(new[] { Resources.ErrorMsgInitTitle }, Ui.Answer(DialogResult.OK, () => EditorTests.Open(string.Empty).Dispose()));
+			Assert.Equal((Resources.ErrorMsgInitTitle, Resources.msgNoXmlfileFoundInInstalledServiceFolders), Ui.Answer(() => EditorTests.Open(string.Empty).Dispose(), DialogResult.OK).Single());
 
 			Register();
 			using (EditorForm editor = EditorTests.Open(string.Empty))
