@@ -289,7 +289,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
                             }
                             else
                             {
-                                changesLog.Add(string.Format("'{0}' [{1}/{2}] Directory doesn´t exist : '{3}'", obj.GetType().Name, indexof + 1, count, obj.Title, obj.Directory));
+                                changesLog.Add(string.Format("'{0}' [{1}/{2}] Directory doesn´t exist : '{3}'", obj.GetType().Name, indexof + 1, count, obj.Directory));
                             }
                             #endregion
 
@@ -300,14 +300,14 @@ namespace Valvovio.Mips.Xml.Config.Validation
                             }
                             else
                             {
-                                changesLog.Add(string.Format("'{0}' [{1}/{2}] LogDirectory doesn´t exist : '{3}'", obj.GetType().Name, indexof + 1, count, obj.Title, obj.LogDirectory));
+                                changesLog.Add(string.Format("'{0}' [{1}/{2}] LogDirectory doesn´t exist : '{3}'", obj.GetType().Name, indexof + 1, count, obj.LogDirectory));
                             }
                             #endregion
 
                             #region AttechmentDirectory
                             if (validatorSettings.IsAttachmentFolderRequired && !FileUtility.TestDirectoryExists(obj.AttachmentsDirectory) && System.IO.Path.IsPathRooted(obj.AttachmentsDirectory))
                             {
-                                changesLog.Add(string.Format("'{0}' [{1}/{2}] AttachmentDirectory doesn´t exist : '{3}'", obj.GetType().Name, indexof + 1, count, obj.Title, obj.AttachmentsDirectory));
+                                changesLog.Add(string.Format("'{0}' [{1}/{2}] AttachmentDirectory doesn´t exist : '{3}'", obj.GetType().Name, indexof + 1, count, obj.AttachmentsDirectory));
                             }
                             #endregion
 
@@ -629,7 +629,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
                                 }
                                 else if (validatorSettings.IsValidation)
                                 {
-                                    changesLog.Add(string.Format("'{0}' [{1}/{2}] Title : '{3}', ({4}/{5}), forced off", obj.GetType().Name, indexof + 1, count, obj.Title, points, 1));
+                                    changesLog.Add(string.Format("'{0}' [{1}/{2}] Title : '{3}', ({4}/{5}), forced off", obj.GetType().Name, indexof + 1, count, obj.Title, points, 2));
                                     obj.Enabled = false;
                                 }
                             }

@@ -53,6 +53,11 @@ namespace Valvovio.Net.Ftp
         private string? _responseString;
 
         /// <summary>
+        /// Text received after the last reply read, such as a second reply that arrived with it
+        /// </summary>
+        private string _unread = string.Empty;
+
+        /// <summary>
         /// Holds the IP or hostname of the remote that the main control socket is connected to or
         /// is in the process of trying to connect to
         /// </summary>
@@ -219,6 +224,7 @@ namespace Valvovio.Net.Ftp
             }
 
             _mainSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            _unread = string.Empty;
 
             // A literal address is used as given; otherwise the name is resolved by DNS and the
             // first address in the list is taken.
@@ -517,7 +523,7 @@ namespace Valvovio.Net.Ftp
             // keeping any partial line in response until more bytes arrive.
             int bytesReceived;
             var buffer = new byte[512];
-            string response = string.Empty;
+            string response = _unread;
             int dataEndOfLinePosition;
             string data;
             var dataLines = new List<string>();
@@ -527,11 +533,16 @@ namespace Valvovio.Net.Ftp
             // followed by "230 Logged in" keeps reading past the hyphenated lines.
             do
             {
-                bytesReceived = _mainSocket!.Receive(buffer, buffer.Length, SocketFlags.None);
-                response += Encoding.ASCII.GetString(buffer, 0, bytesReceived);
+                if (response.IndexOf("\r\n", StringComparison.OrdinalIgnoreCase) < 0)
+                {
+                    bytesReceived = _mainSocket!.Receive(buffer, buffer.Length, SocketFlags.None);
+                    response += Encoding.ASCII.GetString(buffer, 0, bytesReceived);
+                }
                 dataEndOfLinePosition = response.IndexOf("\r\n", StringComparison.OrdinalIgnoreCase);
 
-                while (dataEndOfLinePosition > -1)
+                // Splitting stops at the final line, so a reply that arrived with this one is
+                // left for the next read.
+                while (dataEndOfLinePosition > -1 && (dataLines.Count <= 0 || !Regex.IsMatch(dataLines[dataLines.Count - 1]!, @"^\d{3} .*$")))
                 {
                     data = response.Substring(0, dataEndOfLinePosition);
                     dataLines.Add(data);
@@ -542,12 +553,7 @@ namespace Valvovio.Net.Ftp
             }
             while (dataLines.Count <= 0 || !Regex.IsMatch(dataLines[dataLines.Count - 1]!, @"^\d{3} .*$"));
 
-            // Bytes left after the final line are not kept for the next read; they cause an
-            // exception instead.
-            if (response.Length > 0)
-            {
-                throw new FtpDataSocketException("End of data reached but still more data: " + response);
-            }
+            _unread = response;
 
             // The code comes from the first three characters of the final line; if Enum.Parse
             // throws ArgumentException, the code is set to None.
@@ -596,10 +602,9 @@ namespace Valvovio.Net.Ftp
             }
 
             this.Connect();
-            // Environment.NewLine ends the command line, which on Windows is the CRLF the server
-            // expects. The text is encoded as ASCII, so non-ASCII characters in a command or
-            // password are replaced.
-            command += Environment.NewLine!;
+            // CRLF, which the server expects, ends the command line. The text is encoded as ASCII,
+            // so non-ASCII characters in a command or password are replaced.
+            command += "\r\n";
             byte[] cmdBytes = Encoding.ASCII.GetBytes(command.ToCharArray());
             _mainSocket!.Send(cmdBytes, cmdBytes.Length, SocketFlags.None);
 

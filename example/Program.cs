@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using Valvovio.Diagnostics;
+using Valvovio.Mips.Xml.Config;
+using Valvovio.Mips.Xml.Config.Settings;
+using Valvovio.Mips.Xml.Config.Transfers;
+using Valvovio.Mips.Xml.Config.Validation;
+using Valvovio.Net.Ftp;
+
+namespace Valvovio.Example
+{
+	/// <summary> Uses the libraries against the servers named on the command line </summary>
+	internal static class Program
+	{
+		private static int Main(string[] args)
+		{
+			switch (args.Length > 0 ? args[0] : string.Empty)
+			{
+				case "connections": // connections <smtp host> <http url> <ftp host> <ftp port> <user> <password>
+					string message;
+					Console.WriteLine("SMTP 25: {0} {1}", ConnectionUtility.IsSMTPConnected(args[1], out message), message);
+					Console.WriteLine("SMTP 465 SSL: {0} {1}", ConnectionUtility.IsSMTPsecureConnected(args[1], out message), message);
+					Console.WriteLine("HTTP: {0} {1}", ConnectionUtility.IsHttpConnected(args[2], out message), message);
+					Console.WriteLine("FTP: {0} {1}", ConnectionUtility.isFTPConnected(args[3], int.Parse(args[4]), args[5], args[6], out message), message);
+					Console.Write(ConnectionUtility.GetLocalHostInfo());
+					return 0;
+				case "mail": // mail <smtp host> <sender> <receiver> <message>
+					MipsXml mips = new MipsXml { EmailSettings = new EmailSettings { Sender = args[2], Subject = "MIPS example", SmtpServer = args[1] } };
+					mips.EmailSettings.Receivers.Add(args[3]);
+					mips.GetEmailLogger().Log(args[4], LogLevels.Error);
+					Console.WriteLine("sent");
+					return 0;
+				case "ftp": // ftp <host> <port> <user> <password> <local file>
+					FtpExportTransfer transfer = new FtpExportTransfer { FtpServer = args[1], FtpPort = int.Parse(args[2]), FtpUser = args[3], FtpPassword = args[4] };
+					using (FtpClient ftp = transfer.CreateFtpClient())
+					{
+						ftp.Connect();
+						Console.WriteLine(ftp.WelcomeMessage);
+						foreach (FtpItem item in ftp.Directories) Console.WriteLine("dir  " + item.Name);
+						foreach (FtpItem item in ftp.Files) Console.WriteLine("file " + item.Name);
+						ftp.MakeDirectory("example");
+						ftp.ChangeDirectory("example");
+						Console.WriteLine("in " + ftp.WorkingDirectory());
+						string name = Path.GetFileName(args[5]);
+						ftp.Upload(name, args[5]);
+						ftp.Download(name, args[5] + ".downloaded");
+						ftp.RenameFile(name, name + ".renamed");
+						ftp.RebuildDirectoryAndFileList();
+						foreach (FtpItem item in ftp.Files) Console.WriteLine("file " + item.Name);
+						ftp.RemoveFile(name + ".renamed");
+						ftp.ChangeDirectory("..");
+						ftp.RemoveDirectory("example");
+						Console.WriteLine("downloaded " + args[5] + ".downloaded");
+					}
+					return 0;
+				default:
+					Console.WriteLine("usage: Example connections <smtp host> <http url> <ftp host> <ftp port> <user> <password>");
+					Console.WriteLine("       Example mail <smtp host> <sender> <receiver> <message>");
+					Console.WriteLine("       Example ftp <host> <port> <user> <password> <local file>");
+					return 1;
+			}
+		}
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace Valvovio.Tests
+{
+	/// <summary> A server from Debian's packages (python3-pyftpdlib, python3-aiosmtpd, http.server) run on 127.0.0.1 for one test </summary>
+	internal sealed class LocalServer : IDisposable
+	{
+		private readonly Process process;
+
+		public int Port { get; private set; }
+
+		private LocalServer(int port, string arguments)
+		{
+			Port = port;
+			process = Process.Start(new ProcessStartInfo("/usr/bin/python3", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+			for (int i = 0; i < 100; i++)
+			{
+				try
+				{
+					using (TcpClient client = new TcpClient("127.0.0.1", port))
+					{
+						return;
+					}
+				}
+				catch (SocketException)
+				{
+					Thread.Sleep(100);
+				}
+			}
+			Dispose();
+			throw new InvalidOperationException("no server on port " + port + ": " + process.StandardError.ReadToEnd());
+		}
+
+		public static int FreePort()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+
+		public static LocalServer Ftp(string root, string user, string password)
+		{
+			int port = FreePort();
+			return new LocalServer(port, string.Format("-m pyftpdlib -i 127.0.0.1 -p {0} -w -d \"{1}\" -u {2} -P {3}", port, root, user, password));
+		}
+
+		/// <summary> An SMTP server that keeps each mail it receives as a file in the maildir; with a certificate it speaks SMTPS </summary>
+		public static LocalServer Smtp(int port, string maildir, string certificate = null, string key = null)
+		{
+			string tls = certificate != null ? string.Format(" --smtpscert \"{0}\" --smtpskey \"{1}\"", certificate, key) : string.Empty;
+			return new LocalServer(port, string.Format("-m aiosmtpd -n -c aiosmtpd.handlers.Mailbox -l 127.0.0.1:{0}{1} \"{2}\"", port, tls, maildir));
+		}
+
+		public static LocalServer Http(string root)
+		{
+			int port = FreePort();
+			return new LocalServer(port, string.Format("-m http.server {0} --bind 127.0.0.1 --directory \"{1}\"", port, root));
+		}
+
+		public void Dispose()
+		{
+			if (!process.HasExited)
+			{
+				process.Kill();
+				process.WaitForExit();
+			}
+			process.Dispose();
+		}
+	}
+}
