@@ -58,9 +58,9 @@ namespace Valvovio.Tests
 			return new LocalServer(port, string.Format("-m aiosmtpd -n -c aiosmtpd.handlers.Mailbox -l 127.0.0.1:{0}{1} \"{2}\"", port, tls, maildir));
 		}
 
-		public static LocalServer Http(string root)
+		public static LocalServer Http(string root, int port = 0)
 		{
-			int port = FreePort();
+			port = port != 0 ? port : FreePort();
 			return new LocalServer(port, string.Format("-m http.server {0} --bind 127.0.0.1 --directory \"{1}\"", port, root));
 		}
 

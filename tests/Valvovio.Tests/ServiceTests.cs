@@ -16,7 +16,7 @@ namespace Valvovio.Tests
 	/// </summary>
 	public class ServiceTests : IDisposable
 	{
-		private const string Key = @"System\CurrentControlSet\Services\MIPS";
+		internal const string Key = @"System\CurrentControlSet\Services\";
 		private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
 		public ServiceTests()
@@ -31,15 +31,21 @@ namespace Valvovio.Tests
 
 		public void Dispose()
 		{
-			Registry.LocalMachine.DeleteSubKeyTree(Key, false);
+			Registry.LocalMachine.DeleteSubKeyTree(Key + "MIPS", false);
 			Directory.Delete(folder, true);
 		}
 
 		private void Register()
 		{
-			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Key))
+			Register("MIPS", Path.Combine(folder, "MIPS.exe"));
+		}
+
+		/// <summary> Registers the service with the ImagePath of its exe </summary>
+		internal static void Register(string name, string exe)
+		{
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Key + name))
 			{
-				key.SetValue("ImagePath", "\"" + Path.Combine(folder, "MIPS.exe") + "\"");
+				key.SetValue("ImagePath", "\"" + exe + "\"");
 			}
 		}
 

@@ -165,7 +165,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
                     var totalBytes = response.ContentLength;
                     using (Stream responseStream = response.GetResponseStream())
                     {
-                        using (var tmpFile = new FileStream(tempFilePath, FileMode.OpenOrCreate, FileAccess.Write))
+                        using (var tmpFile = new FileStream(tempFilePath, FileMode.Create, FileAccess.Write))
                         {
                             do
                             {
@@ -279,7 +279,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
                     var totalBytes = response.ContentLength;
                     using (Stream responseStream = response.GetResponseStream())
                     {
-                        using (var tmpFile = new FileStream(tempFilePath, FileMode.OpenOrCreate, FileAccess.Write))
+                        using (var tmpFile = new FileStream(tempFilePath, FileMode.Create, FileAccess.Write))
                         {
 
                             do
@@ -317,6 +317,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
                 {
                     ProcessChanged.Invoke(this, new DownloadClientEventArgs(DownloadClientState.Error, 0, 0, sw.Elapsed.Duration().Milliseconds.ToString(), obj.Index, ex.ToString()));
                 }
+                return;
             }
             finally
             {
