@@ -5,7 +5,9 @@ using Valvovio.Mips.Xml.Config;
 using Valvovio.Mips.Xml.Config.Settings;
 using Valvovio.Mips.Xml.Config.Transfers;
 using Valvovio.Mips.Xml.Config.Validation;
+using System.Xml;
 using Valvovio.Net.Ftp;
+using Valvovio.Net.Ralnolix;
 
 namespace Valvovio.Example
 {
@@ -53,12 +55,49 @@ namespace Valvovio.Example
 						Console.WriteLine("downloaded " + args[5] + ".downloaded");
 					}
 					return 0;
+				case "ralnolix": // ralnolix <url> <sender> <receiver> <message>
+					using (MessageRequest request = new MessageRequest { Sender = args[2], Receiver = args[3], Text = args[4] })
+					using (MessageResponse response = new MessageResponse())
+					{
+						RalnolixWebClient client = new RalnolixWebClient(args[1]);
+						client.ProcessChanged += (sender, e) => Console.WriteLine("{0} {1}/{2}", e.State, e.ProcessedBytes, e.TotalBytes);
+						client.Send(request, response);
+						Console.WriteLine("from {0} to {1}, guid {2}: {3}", response.Header.Sender, response.Header.Receiver, response.Header.TransportGuid, response.Text);
+					}
+					return 0;
 				default:
 					Console.WriteLine("usage: Example connections <smtp host> <http url> <ftp host> <ftp port> <user> <password>");
 					Console.WriteLine("       Example mail <smtp host> <sender> <receiver> <message>");
 					Console.WriteLine("       Example ftp <host> <port> <user> <password> <local file>");
+					Console.WriteLine("       Example ralnolix <url> <sender> <receiver> <message>");
 					return 1;
 			}
+		}
+	}
+
+	/// <summary> A request payload whose body is one message element </summary>
+	internal class MessageRequest : RequestPayload
+	{
+		public string Sender, Receiver, Text;
+
+		protected override Header CreateHeader()
+		{
+			return new Header { Sender = Sender, Receiver = Receiver, Application = "example", TransportGuid = Guid.NewGuid() };
+		}
+
+		protected override void CreateBody(XmlWriter writer)
+		{
+			writer.WriteElementString("message", Text);
+		}
+	}
+
+	internal class MessageResponse : ResponseWithEnvelopePayload
+	{
+		public string Text;
+
+		protected override void ProcessBody(XmlReader reader)
+		{
+			Text = reader.ReadElementString("message");
 		}
 	}
 }

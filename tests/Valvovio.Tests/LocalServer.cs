@@ -64,6 +64,13 @@ namespace Valvovio.Tests
 			return new LocalServer(port, string.Format("-m http.server {0} --bind 127.0.0.1 --directory \"{1}\"", port, root));
 		}
 
+		/// <summary> The Ralnolix stand-in, stubs/ralnolix/ralnolix_server.py </summary>
+		public static LocalServer Ralnolix()
+		{
+			int port = FreePort();
+			return new LocalServer(port, string.Format("\"{0}\" {1}", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ralnolix_server.py"), port));
+		}
+
 		public void Dispose()
 		{
 			if (!process.HasExited)
