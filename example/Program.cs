@@ -7,6 +7,7 @@ using Valvovio.Mips.Xml.Config.Transfers;
 using Valvovio.Mips.Xml.Config.Validation;
 using System.Xml;
 using Valvovio.Net.Ftp;
+using Valvovio.Net.Mail.Exchange;
 using Valvovio.Net.Ralnolix;
 
 namespace Valvovio.Example
@@ -65,11 +66,25 @@ namespace Valvovio.Example
 						Console.WriteLine("from {0} to {1}, guid {2}: {3}", response.Header.Sender, response.Header.Receiver, response.Header.TransportGuid, response.Text);
 					}
 					return 0;
+				case "exchange": // exchange <url> <user> <password> <domain> [folder]
+					using (ExchangeAccount account = new ExchangeAccount(args[2], args[3], args[4], args[1]))
+					{
+						foreach (ExchangeItemInfo info in args.Length > 5 ? account.FolderMessages(args[5]) : account.InboxMessages)
+						{
+							using (ExchangeMailMessage mail = account.GetMailMessage(info.ItemId))
+							{
+								Console.WriteLine("{0} {1} from {2} to {3}: {4}", mail.DateTimeSent, mail.Subject, mail.From, string.Join(", ", mail.ToRecipients), mail.Body);
+								foreach (ExchangeAttachment attachment in mail.Attachments) Console.WriteLine("  attachment {0}, {1} bytes", attachment.Name, attachment.FileStream.Length);
+							}
+						}
+					}
+					return 0;
 				default:
 					Console.WriteLine("usage: Example connections <smtp host> <http url> <ftp host> <ftp port> <user> <password>");
 					Console.WriteLine("       Example mail <smtp host> <sender> <receiver> <message>");
 					Console.WriteLine("       Example ftp <host> <port> <user> <password> <local file>");
 					Console.WriteLine("       Example ralnolix <url> <sender> <receiver> <message>");
+					Console.WriteLine("       Example exchange <url> <user> <password> <domain> [folder]");
 					return 1;
 			}
 		}

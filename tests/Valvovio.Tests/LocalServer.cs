@@ -71,6 +71,13 @@ namespace Valvovio.Tests
 			return new LocalServer(port, string.Format("\"{0}\" {1}", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ralnolix_server.py"), port));
 		}
 
+		/// <summary> The Exchange stand-in, stubs/exchange/exchange_server.py, with the mailbox of a JSON file </summary>
+		public static LocalServer Exchange(string mailbox)
+		{
+			int port = FreePort();
+			return new LocalServer(port, string.Format("\"{0}\" {1} \"{2}\"", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "exchange_server.py"), port, mailbox));
+		}
+
 		public void Dispose()
 		{
 			if (!process.HasExited)
