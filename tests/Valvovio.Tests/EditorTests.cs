@@ -41,6 +41,7 @@ namespace Valvovio.Tests
 		/// <summary> A new editor on the file; the data layer is reset first as File > Open does, since it loads once a process </summary>
 		internal static EditorForm Open(string path)
 		{
+			Ui.Guard();
 			DataLayer.Instance.ResetData();
 			EditorForm editor = new EditorForm(path);
 			editor.Show();

@@ -21,6 +21,7 @@ namespace Valvovio.Tests
 
 		public ServiceTests()
 		{
+			Registry.LocalMachine.DeleteSubKeyTree(Key + "MIPS", false);
 			Directory.CreateDirectory(folder);
 			File.Copy(typeof(EditorForm).Assembly.Location, Path.Combine(folder, "MIPS.exe"));
 			MipsXml mips = new MipsXml();

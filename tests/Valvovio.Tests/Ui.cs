@@ -9,6 +9,33 @@ namespace Valvovio.Tests
 	/// <summary> Drives forms as a person does: items and controls by name, and answers to the modal dialogs that an action opens </summary>
 	internal static class Ui
 	{
+		private static Timer guard;
+
+		/// <summary> Closes a modal form that nothing answers within ten seconds, so that a test fails instead of waiting forever </summary>
+		public static void Guard()
+		{
+			if (guard == null)
+			{
+				Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+				guard = new Timer { Interval = 1000 };
+				guard.Tick += (sender, e) =>
+				{
+					foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+					{
+						if (!seen.ContainsKey(form))
+						{
+							seen[form] = DateTime.Now;
+						}
+						else if (DateTime.Now - seen[form] > TimeSpan.FromSeconds(10))
+						{
+							form.DialogResult = DialogResult.Cancel;
+						}
+					}
+				};
+				guard.Start();
+			}
+		}
+
 		public static ToolStripItem Item(Control form, string name)
 		{
 			return form.Controls.OfType<ToolStrip>().SelectMany(strip => All(strip.Items)).Single(item => item.Name == name);
