@@ -27,7 +27,7 @@ namespace Valvovio.Ini
 			object obj = Activator.CreateInstance(type);
 			foreach (PropertyInfo property in type.GetProperties())
 			{
-				IniSectionAttribute attribute = (IniSectionAttribute)Attribute.GetCustomAttribute(property, typeof(IniSectionAttribute));
+				IniSectionAttribute attribute = Find<IniSectionAttribute>(property);
 				if (attribute == null)
 				{
 					continue;
@@ -61,7 +61,7 @@ namespace Valvovio.Ini
 			StringBuilder builder = new StringBuilder();
 			foreach (PropertyInfo property in obj.GetType().GetProperties())
 			{
-				IniSectionAttribute attribute = (IniSectionAttribute)Attribute.GetCustomAttribute(property, typeof(IniSectionAttribute));
+				IniSectionAttribute attribute = Find<IniSectionAttribute>(property);
 				object value = attribute != null ? property.GetValue(obj, null) : null;
 				if (value == null)
 				{
@@ -73,7 +73,7 @@ namespace Valvovio.Ini
 					builder.Append('[').Append(attribute.Name).AppendLine("]");
 					foreach (PropertyInfo key in item.GetType().GetProperties())
 					{
-						IniPropertyAttribute keyAttribute = (IniPropertyAttribute)Attribute.GetCustomAttribute(key, typeof(IniPropertyAttribute));
+						IniPropertyAttribute keyAttribute = Find<IniPropertyAttribute>(key);
 						if (keyAttribute != null)
 						{
 							builder.Append(keyAttribute.Name ?? key.Name).Append('=').AppendLine(System.Convert.ToString(key.GetValue(item, null), CultureInfo.InvariantCulture));
@@ -83,6 +83,11 @@ namespace Valvovio.Ini
 				}
 			}
 			File.WriteAllText(path, builder.ToString());
+		}
+
+		private static T Find<T>(PropertyInfo property) where T : Attribute
+		{
+			return (T)Attribute.GetCustomAttribute(property, typeof(T));
 		}
 
 		private static List<Section> Parse(string[] lines)
@@ -114,7 +119,7 @@ namespace Valvovio.Ini
 		{
 			foreach (PropertyInfo property in obj.GetType().GetProperties())
 			{
-				IniPropertyAttribute attribute = (IniPropertyAttribute)Attribute.GetCustomAttribute(property, typeof(IniPropertyAttribute));
+				IniPropertyAttribute attribute = Find<IniPropertyAttribute>(property);
 				string text;
 				if (attribute != null && section.Values.TryGetValue(attribute.Name ?? property.Name, out text))
 				{

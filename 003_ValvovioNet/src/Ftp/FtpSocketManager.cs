@@ -528,21 +528,24 @@ namespace Valvovio.Net.Ftp
             string data;
             var dataLines = new List<string>();
 
-            // The loop ends only when the last complete line starts with three digits and a space,
+            // The reply is complete when its last line starts with three digits and a space,
             // which marks the final line of a reply. A multi-line reply such as "230-Welcome"
             // followed by "230 Logged in" keeps reading past the hyphenated lines.
+            bool IsComplete() => dataLines.Count > 0 && Regex.IsMatch(dataLines[dataLines.Count - 1]!, @"^\d{3} .*$");
+
             do
             {
-                if (response.IndexOf("\r\n", StringComparison.OrdinalIgnoreCase) < 0)
+                dataEndOfLinePosition = response.IndexOf("\r\n", StringComparison.OrdinalIgnoreCase);
+                if (dataEndOfLinePosition < 0)
                 {
                     bytesReceived = _mainSocket!.Receive(buffer, buffer.Length, SocketFlags.None);
                     response += Encoding.ASCII.GetString(buffer, 0, bytesReceived);
+                    continue;
                 }
-                dataEndOfLinePosition = response.IndexOf("\r\n", StringComparison.OrdinalIgnoreCase);
 
                 // Splitting stops at the final line, so a reply that arrived with this one is
                 // left for the next read.
-                while (dataEndOfLinePosition > -1 && (dataLines.Count <= 0 || !Regex.IsMatch(dataLines[dataLines.Count - 1]!, @"^\d{3} .*$")))
+                while (dataEndOfLinePosition > -1 && !IsComplete())
                 {
                     data = response.Substring(0, dataEndOfLinePosition);
                     dataLines.Add(data);
@@ -551,7 +554,7 @@ namespace Valvovio.Net.Ftp
                     dataEndOfLinePosition = response.IndexOf("\r\n", StringComparison.OrdinalIgnoreCase);
                 }
             }
-            while (dataLines.Count <= 0 || !Regex.IsMatch(dataLines[dataLines.Count - 1]!, @"^\d{3} .*$"));
+            while (!IsComplete());
 
             _unread = response;
 
