@@ -46,6 +46,7 @@ namespace Valvovio.Example
 						Console.WriteLine("in " + ftp.WorkingDirectory());
 						string name = Path.GetFileName(args[5]);
 						ftp.Upload(name, args[5]);
+						File.Delete(args[5] + ".downloaded");
 						ftp.Download(name, args[5] + ".downloaded");
 						ftp.RenameFile(name, name + ".renamed");
 						ftp.RebuildDirectoryAndFileList();

@@ -146,6 +146,8 @@ namespace Valvovio.Tests
 		{
 			Directory.CreateDirectory(Path.Combine(folder, "sub"));
 			File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
+			File.WriteAllText(Path.Combine(folder, "old.txt"), "old");
+			File.SetLastWriteTimeUtc(Path.Combine(folder, "old.txt"), new DateTime(2020, 1, 15, 12, 0, 0));
 			byte[] data = Enumerable.Range(0, 20000).Select(i => (byte)i).ToArray();
 			using (LocalServer ftp = LocalServer.Ftp(folder, "user", "secret"))
 			using (FtpClient client = new FtpExportTransfer { FtpServer = "127.0.0.1", FtpPort = ftp.Port, FtpUser = "user", FtpPassword = "secret" }.CreateFtpClient())
@@ -154,6 +156,7 @@ namespace Valvovio.Tests
 				Assert.Equal("/", client.WorkingDirectory());
 				Assert.Contains(client.Directories.Cast<FtpItem>(), item => item.Name == "sub");
 				Assert.Contains(client.Files.Cast<FtpItem>(), item => item.Name == "a.txt");
+				Assert.Contains(client.Files.Cast<FtpItem>(), item => item.Name == "old.txt" && item.Time == new DateTime(2020, 1, 15));
 
 				client.MakeDirectory("new");
 				client.ChangeDirectory("new");
@@ -194,7 +197,7 @@ namespace Valvovio.Tests
 			{
 				using (FtpClient client = new FtpClient("127.0.0.1", ftp.Port, "user", "wrong"))
 				{
-					Assert.Throws<FtpConnectionException>(() => client.Connect());
+					Assert.StartsWith("530", Assert.Throws<FtpConnectionException>(() => client.Connect()).Message);
 				}
 				using (FtpClient client = new FtpClient("127.0.0.1", ftp.Port, "user", "secret"))
 				{

@@ -50,9 +50,9 @@ namespace Valvovio.Net.Ftp
                 Size = long.Parse(split[1], NumberFormatInfo.InvariantInfo);
                 Name = split[5];
             }
-            else if (Regex.IsMatch(unparsed, @"^-[rwx-]{9} [ 0-9]+ .+ .+ (\d+) (Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec)[ ]{1,2}(\d{1,2}) (\d{4})[ ]+(.+)$"))
+            else if (Regex.IsMatch(unparsed, @"^-[rwx-]{9} [ 0-9]+ .+ .+ (\d+) (Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec)[ ]{1,2}(\d{1,2})[ ]{1,2}(\d{4})[ ]+(.+)$"))
             {
-                string[] split = Regex.Split(unparsed, @"^-[rwx-]{9} [ 0-9]+ .+ .+ (\d+) (Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec)[ ]{1,2}(\d{1,2}) (\d{4})[ ]+(.+)$");
+                string[] split = Regex.Split(unparsed, @"^-[rwx-]{9} [ 0-9]+ .+ .+ (\d+) (Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec)[ ]{1,2}(\d{1,2})[ ]{1,2}(\d{4})[ ]+(.+)$");
 
                 // Lines from older entries show a year in place of the time, so the parsed time
                 // falls at midnight of that day.

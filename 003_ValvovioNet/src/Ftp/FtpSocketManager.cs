@@ -246,8 +246,9 @@ namespace Valvovio.Net.Ftp
             this.ReadResponse();
             if (this.ResponseCode != FtpResponseCode.ReadyForNewUser)
             {
+                string refused = _responseString!;
                 this.Disconnect();
-                throw new FtpConnectionException(_responseString!);
+                throw new FtpConnectionException(refused);
             }
             else
             {
@@ -261,8 +262,9 @@ namespace Valvovio.Net.Ftp
 
                 if (this.ResponseCode != FtpResponseCode.UserLoggedIn)
                 {
+                    string refused = _responseString!;
                     this.Disconnect();
-                    throw new FtpConnectionException(_responseString!);
+                    throw new FtpConnectionException(refused);
                 }
                 else
                 {
@@ -369,8 +371,9 @@ namespace Valvovio.Net.Ftp
 
             if (this.ResponseCode != FtpResponseCode.EnteringPassiveMode)
             {
+                string refused = _responseString!;
                 this.Disconnect();
-                throw new FtpDataSocketException(_responseString!);
+                throw new FtpDataSocketException(refused);
             }
 
             // Parse out the IP address and pot number to connect the data socket to.
@@ -453,8 +456,9 @@ namespace Valvovio.Net.Ftp
 
                 if (this.ResponseCode != FtpResponseCode.CommandOk)
                 {
+                    string refused = this.ResponseString!;
                     this.Disconnect();
-                    throw new FtpDataSocketException(this.ResponseString!);
+                    throw new FtpDataSocketException(refused);
                 }
             }
             catch (Exception ex)
