@@ -724,6 +724,8 @@ namespace Valvovio.Mips.Xml.Editor
                     {
                         editor.ShowErrorBox(ex.ToString(), Resources.ErrorMsgProcessSettingsTitle);
                     }
+                    //Settings tab, validation switches included, into Core
+                    saveIniSettingsTab();
                     //we need to release settings
 
                     editor.resetAll();

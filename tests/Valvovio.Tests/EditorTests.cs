@@ -126,9 +126,12 @@ namespace Valvovio.Tests
 			using (EditorForm editor = Open(file))
 			{
 				editor.txtEmailSubject.Text = "changed";
+				editor.chbValidationIsDirectory.Checked = false;
 				Ui.Answer(() => Click(editor, "mnuSaveAsToolStripMenuItem"), copy);
 				Assert.Equal(copy, editor.StatusPath);
 				Assert.Equal("changed", MipsXml.Load(copy).EmailSettings.Subject);
+				Assert.False(MipsXml.Load(copy).ValidatorSettings.IsDirectoryRequired);
+				Assert.False(editor.chbValidationIsDirectory.Checked);
 
 				Ui.Answer(() => Click(editor, "mnuOpenToolStripMenuItem"), file);
 				Assert.Equal(file, editor.StatusPath);
