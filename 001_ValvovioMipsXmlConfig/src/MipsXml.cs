@@ -315,6 +315,7 @@ namespace Valvovio.Mips.Xml.Config
 				indices();
 				prepareForSaving();
 				ObjectXMLSerializer<MipsXml>.Save(this, file);
+				filename = file;
 			}
 			catch(Exception ex)
 			{

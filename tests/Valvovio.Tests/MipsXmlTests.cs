@@ -1,8 +1,10 @@
 using System.IO;
+using System.Linq;
 using System.Xml;
 using Valvovio.Mips.Xml.Config;
 using Valvovio.Mips.Xml.Config.Settings;
 using Valvovio.Mips.Xml.Config.Transfers;
+using Valvovio.Mips.Xml.Config.Validation;
 using Xunit;
 
 namespace Valvovio.Tests
@@ -22,10 +24,11 @@ namespace Valvovio.Tests
 			mips.EmailSettings = new EmailSettings { Enabled = true, Sender = "mips@example.org", Subject = "MIPS", SmtpServer = "127.0.0.1" };
 			mips.EmailSettings.Receivers.Add("admin@example.org");
 			mips.ProsessingSettings = new ProcessingSettings(40, 2, 3, 60, 10);
-			mips.ValidatorSettings.DoConnectionTest = true;
 			try
 			{
 				mips.SaveAs(file);
+				mips.ValidatorSettings.DoConnectionTest = true;
+				mips.Save(); // to the file SaveAs wrote
 
 				XmlDocument stored = new XmlDocument();
 				stored.Load(file);
@@ -47,6 +50,20 @@ namespace Valvovio.Tests
 			{
 				File.Delete(file);
 			}
+		}
+
+		[Fact]
+		public void ValidatorReportsTransfersWithoutServerAndGoesOnToTheEnd()
+		{
+			MipsXml mips = new MipsXml();
+			mips.Add(new FinvoiceXmlTransfer { Title = "xml", Enabled = true, ServerUrl = null });
+			mips.Add(new ScannedPdfTransfer { Title = "pdf", Enabled = true, ServerUrl = null });
+			using (Validator validator = new Validator(mips))
+			{
+				Assert.Equal(2, validator.getChangesLog.Count(line => line == "Changed to empty 'ServerlUrl' = "));
+				Assert.Equal("Service validation Stop", validator.getChangesLog.Last());
+			}
+			Assert.All(mips.GetHttpTransferBase(), transfer => Assert.False(transfer.Enabled));
 		}
 
 		[Fact]

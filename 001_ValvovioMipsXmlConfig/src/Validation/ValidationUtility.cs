@@ -36,7 +36,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
         /// <returns>if string is valid email</returns>
         public static bool IsValidEmail(string text)
         {
-            if (Regex.IsMatch(text, @"^\w+[\w-\.]*\@\w+((-\w+)|(\w*))\.[a-z]{2,3}$", RegexOptions.IgnoreCase))
+            if (Regex.IsMatch(text, @"^\w+[\w\-\.]*\@\w+((-\w+)|(\w*))\.[a-z]{2,3}$", RegexOptions.IgnoreCase))
                 return true;
 
             return false;

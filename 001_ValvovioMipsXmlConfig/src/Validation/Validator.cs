@@ -200,7 +200,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
                     {
                         if (string.IsNullOrEmpty(email.SmtpServer))
                         {
-                            changesLog.Add(string.Format("{0} 'EmailServer' = {1}", SENTENCESTART, email.SmtpServer.ToString()));
+                            changesLog.Add(string.Format("{0} 'EmailServer' = {1}", SENTENCESTART, email.SmtpServer));
                             if (validatorSettings.IsValidation)
                             {
                                 email.Enabled = false;
@@ -305,7 +305,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
                             #endregion
 
                             #region AttechmentDirectory
-                            if (validatorSettings.IsAttachmentFolderRequired && !FileUtility.TestDirectoryExists(obj.AttachmentsDirectory) && System.IO.Path.IsPathRooted(obj.AttachmentsDirectory))
+                            if (validatorSettings.IsAttachmentFolderRequired && !(FileUtility.TestDirectoryExists(obj.AttachmentsDirectory) && System.IO.Path.IsPathRooted(obj.AttachmentsDirectory)))
                             {
                                 changesLog.Add(string.Format("'{0}' [{1}/{2}] AttachmentDirectory doesn´t exist : '{3}'", obj.GetType().Name, indexof + 1, count, obj.AttachmentsDirectory));
                             }
@@ -355,7 +355,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
                         #region Serverurl empty
                         if (string.IsNullOrEmpty(obj.ServerUrl))
                         {
-                            changesLog.Add(string.Format("{0} 'ServerlUrl' = {1}", SENTENCESTART, obj.ServerUrl.ToString()));
+                            changesLog.Add(string.Format("{0} 'ServerlUrl' = {1}", SENTENCESTART, obj.ServerUrl));
                             changesLog.Add(string.Format("'{0}' [{1}/{2}] Title : '{3}', forced off", obj.GetType().Name, indexof + 1, count, obj.Title));
                             if (validatorSettings.IsValidation)
                             {
@@ -367,11 +367,14 @@ namespace Valvovio.Mips.Xml.Config.Validation
                         #region Serverurl test connection
                         if (validatorSettings.DoConnectionTest)
                         {
-                            if (string.IsNullOrEmpty(obj.ServerUrl.ToString()))
+                            if (string.IsNullOrEmpty(obj.ServerUrl))
                             {
-                                changesLog.Add(string.Format("Can´t connect 'ServerlUrl' = {0}", obj.ServerUrl.ToString()));
+                                changesLog.Add(string.Format("Can´t connect 'ServerlUrl' = {0}", obj.ServerUrl));
                                 changesLog.Add(string.Format("'{0}' [{1}/{2}] Title : '{3}', forced off", obj.GetType().Name, indexof + 1, count, obj.Title));
-                                obj.Enabled = false;
+                                if (validatorSettings.IsValidation)
+                                {
+                                    obj.Enabled = false;
+                                }
                             }
                             else
                             {
@@ -406,7 +409,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
                             #endregion
 
                             #region testing serverurl
-                            if (ValidationUtility.IsValidUrl(obj.ServerUrl.ToString()))
+                            if (ValidationUtility.IsValidUrl(obj.ServerUrl ?? string.Empty))
                             {
                                 points++;
                             }
@@ -462,7 +465,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
                         #region Serverurl empty
                         if (string.IsNullOrEmpty(obj.ServerUrl))
                         {
-                            changesLog.Add(string.Format("{0} 'ServerlUrl' = {1}", SENTENCESTART, obj.ServerUrl.ToString()));
+                            changesLog.Add(string.Format("{0} 'ServerlUrl' = {1}", SENTENCESTART, obj.ServerUrl));
                             changesLog.Add(string.Format("'{0}' [{1}/{2}] Title : '{3}', forced off", obj.GetType().Name, indexof + 1, count, obj.Title));
                             if (validatorSettings.IsValidation)
                             {
@@ -474,11 +477,14 @@ namespace Valvovio.Mips.Xml.Config.Validation
                         #region Serverurl test connection
                         if (validatorSettings.DoConnectionTest)
                         {
-                            if (string.IsNullOrEmpty(obj.ServerUrl.ToString()))
+                            if (string.IsNullOrEmpty(obj.ServerUrl))
                             {
-                                changesLog.Add(string.Format("Can´t connect 'ServerlUrl' = {0}", obj.ServerUrl.ToString()));
+                                changesLog.Add(string.Format("Can´t connect 'ServerlUrl' = {0}", obj.ServerUrl));
                                 changesLog.Add(string.Format("'{0}' [{1}/{2}] Title : '{3}', forced off", obj.GetType().Name, indexof + 1, count, obj.Title));
-                                obj.Enabled = false;
+                                if (validatorSettings.IsValidation)
+                                {
+                                    obj.Enabled = false;
+                                }
                             }
                             else
                             {
@@ -523,7 +529,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
                                 changesLog.Add(string.Format("'{0}' [{1}/{2}] Directory doesn´t exist : '{3}'", obj.GetType().Name, indexof + 1, count, obj.Directory));
                             }
 
-                            if (ValidationUtility.IsValidUrl(obj.ServerUrl.ToString()))
+                            if (ValidationUtility.IsValidUrl(obj.ServerUrl ?? string.Empty))
                             {
                                 points++;
                             }
