@@ -106,9 +106,11 @@ namespace Valvovio.Mips.Xml.Editor.Lib
 
             using (FileStream fs = new FileStream(f, FileMode.Open, FileAccess.Read))
             {
-                MD5 md5 = new MD5CryptoServiceProvider();
-                byte[] retVal = md5.ComputeHash(fs);
-                return BitConverter.ToString(retVal).Replace("-", ""); // hex string
+                using (MD5 md5 = new MD5CryptoServiceProvider())
+                {
+                    byte[] retVal = md5.ComputeHash(fs);
+                    return BitConverter.ToString(retVal).Replace("-", ""); // hex string
+                }
             }
         }
         #endregion //Checksums

@@ -42,7 +42,11 @@ namespace Valvovio.Mips.Xml.Editor.Lib
             String path = String.Empty;
             try
             {
-                path = System.IO.Path.GetDirectoryName(getServiceExeInstallPath(name));
+                string exePath = getServiceExeInstallPath(name);
+                if (exePath.Length > 0)
+                {
+                    path = System.IO.Path.GetDirectoryName(exePath);
+                }
             }
             catch (System.Exception)
             {

@@ -6,6 +6,8 @@ using Microsoft.Win32;
 using Valvovio.Mips.Xml.Config;
 using Valvovio.Mips.Xml.Config.Transfers;
 using Valvovio.Mips.Xml.Editor;
+using Valvovio.Mips.Xml.Editor.Lib;
+using Valvovio.Mips.Xml.Editor.Lib.Controller;
 using Xunit;
 
 namespace Valvovio.Tests
@@ -33,6 +35,7 @@ namespace Valvovio.Tests
 		public void Dispose()
 		{
 			Registry.LocalMachine.DeleteSubKeyTree(Key + "MIPS", false);
+			Registry.LocalMachine.DeleteSubKeyTree(Key + "MIPS2", false);
 			Directory.Delete(folder, true);
 		}
 
@@ -82,6 +85,23 @@ namespace Valvovio.Tests
 				Assert.Equal("Invoice Processing Service v1.8.0 : Stopped", status.Text);
 				service.HideDropDown();
 			}
+
+			// a paused service is stopped
+			using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Key + "MIPS", true))
+			{
+				key.SetValue("State", "Paused");
+			}
+			DataLayer.Instance.CleanInitServices(); // as the menu's closing does
+			using (EditorForm editor = EditorTests.Open(Path.Combine(folder, "mips.xml")))
+			{
+				((ToolStripMenuItem)Ui.Item(editor, "serviceToolStripMenuItem")).ShowDropDown();
+				Ui.Item(editor, "mnuMipsStopToolStripMenuItem").PerformClick();
+				Assert.Equal("Invoice Processing Service v1.8.0 : Stopped", Ui.Item(editor, "mnuMipsStatusToolStripMenuItem").Text);
+			}
+
+			// a controller made from the name alone finds that service's exe
+			Register("MIPS2", Path.Combine(folder, "two", "MIPS2.exe"));
+			Assert.Equal(Path.Combine(folder, "two"), new MipsServiceController("MIPS2").MipsServiceExeInstallFolder);
 		}
 	}
 }

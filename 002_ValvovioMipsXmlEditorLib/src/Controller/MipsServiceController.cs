@@ -44,6 +44,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib.Controller
         public MipsServiceController(string servicename)
         {
             this.ServiceName = servicename;
+            this.MipsEnumServiceName = GlobalsUtility.GetEnumServiceName(servicename);
         }
 
         public MipsServiceController(ServiceName servicename, string formattedName, Version version, string installpath)
@@ -98,8 +99,9 @@ namespace Valvovio.Mips.Xml.Editor.Lib.Controller
                 case ServiceControllerStatus.Stopped:
                     return false;
 
+                // paused, or a pause or continue pending: the service runs and can be stopped, not started
                 default:
-                    throw new NotImplementedException("");
+                    return true;
 
             }
         }
@@ -108,12 +110,13 @@ namespace Valvovio.Mips.Xml.Editor.Lib.Controller
 
         public void MakeStart()
         {
-            if (!IsRunning())
+            if (!IsRunning() && this.Status != ServiceControllerStatus.StartPending)
             {
                 // Start the service.
                 this.Start();
+                this.Refresh();
 
-                while (this.Status == ServiceControllerStatus.Stopped || this.Status == ServiceControllerStatus.StartPending)
+                while (this.Status == ServiceControllerStatus.StartPending)
                 {
                     Thread.Sleep(1000);
                     this.Refresh();
@@ -131,8 +134,9 @@ namespace Valvovio.Mips.Xml.Editor.Lib.Controller
             {
                 // Stop the service.
                 this.Stop();
+                this.Refresh();
 
-                while (this.Status == ServiceControllerStatus.Running || this.Status == ServiceControllerStatus.StopPending)
+                while (this.Status == ServiceControllerStatus.StopPending)
                 {
                     Thread.Sleep(1000);
                     this.Refresh();
