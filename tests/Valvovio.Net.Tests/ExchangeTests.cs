@@ -53,14 +53,12 @@ namespace Valvovio.Tests
 		[Fact]
 		public void InboxIsListedOldestFirstAndANamedFolderByItsName()
 		{
-			Assert.Equal(new[] { "old", "middle", "new" }, Inbox());
 			using (ExchangeAccount account = Account())
 			{
+				Assert.Equal(new[] { "old", "middle", "new" }, account.InboxMessages.Select(info => info.ItemId));
 				Assert.Equal(new[] { "kept" }, account.FolderMessages("Archive").Select(info => info.ItemId));
-			}
-			using (ExchangeAccount account = Account())
-			{
 				Assert.Equal("Folder 'Missing' not found.", Assert.Throws<ExchangeException>(() => account.FolderMessages("Missing").ToList()).Message);
+				Assert.Equal(new[] { "old", "middle", "new" }, account.InboxMessages.Select(info => info.ItemId));
 			}
 		}
 
@@ -79,6 +77,7 @@ namespace Valvovio.Tests
 				TempFileStream pdf = message.Attachments[0].FileStream;
 				pdf.Position = 0;
 				Assert.Equal("%PDF-1.4\n", new StreamReader(pdf).ReadToEnd());
+				message.Attachments.Add(new ExchangeAttachment("note.txt", new TempFileStream()));
 				temporary = message.Attachments.Select(attachment => attachment.FileStream.Name).ToArray();
 			}
 			Assert.DoesNotContain(temporary, File.Exists);

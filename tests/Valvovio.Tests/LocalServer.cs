@@ -58,6 +58,12 @@ namespace Valvovio.Tests
 			return new LocalServer(port, string.Format("-m aiosmtpd -n -c aiosmtpd.handlers.Mailbox -l 127.0.0.1:{0}{1} \"{2}\"", port, tls, maildir));
 		}
 
+		/// <summary> A server of a few lines of Python </summary>
+		public static LocalServer Python(int port, string script)
+		{
+			return new LocalServer(port, "-c \"" + script + "\"");
+		}
+
 		public static LocalServer Http(string root, int port = 0)
 		{
 			port = port != 0 ? port : FreePort();

@@ -190,8 +190,31 @@ namespace Valvovio.Tests
 			}
 		}
 
+		/// <summary> An FTP server (format argument: its port) that logs anyone in and answers a finished RETR or STOR with 451 </summary>
+		private const string FailingTransfers = @"
+import socket
+s = socket.create_server(('127.0.0.1', {0}))
+while True:
+    c = s.accept()[0]
+    c.sendall(b'220 ready\r\n')
+    for line in c.makefile('rb'):
+        verb = (line.split() or [b''])[0].upper()
+        if verb == b'PASV':
+            d = socket.create_server(('127.0.0.1', 0))
+            c.sendall(b'227 Entering Passive Mode (127,0,0,1,%d,%d)\r\n' % divmod(d.getsockname()[1], 256))
+        elif verb in (b'RETR', b'STOR'):
+            c.sendall(b'150 Opening data connection\r\n')
+            x = d.accept()[0]
+            while verb == b'STOR' and x.recv(4096):
+                pass
+            x.close()
+            c.sendall(b'451 Local error in processing\r\n')
+        else:
+            c.sendall({{b'USER': b'331 Password required\r\n', b'PASS': b'230 Logged in\r\n', b'SYST': b'215 UNIX Type: L8\r\n'}}.get(verb, b'200 OK\r\n'))
+";
+
 		[Fact]
-		public void FtpClientRaisesItsExceptionsForAWrongPasswordAndAMissingFile()
+		public void FtpClientRaisesItsExceptionsForAWrongPasswordAMissingFileAFailedTransferAndAHangUp()
 		{
 			using (LocalServer ftp = LocalServer.Ftp(folder, "user", "secret"))
 			{
@@ -205,6 +228,33 @@ namespace Valvovio.Tests
 					Assert.ThrowsAny<FtpException>(() => client.Download("missing.txt", new MemoryStream()));
 				}
 			}
+
+			// a server whose final reply to each transfer is an error
+			int port = LocalServer.FreePort();
+			using (LocalServer.Python(port, string.Format(FailingTransfers, port)))
+			using (FtpClient client = new FtpClient("127.0.0.1", port, "user", "secret"))
+			{
+				client.Connect();
+				Assert.StartsWith("451", Assert.Throws<FtpCommandException>(() => client.Download("a.txt", new MemoryStream())).Message);
+				Assert.StartsWith("451", Assert.Throws<FtpCommandException>(() => client.Upload("b.txt", new MemoryStream(new byte[] { 1, 2, 3 }))).Message);
+			}
+
+			// a server that hangs up in the middle of its greeting
+			port = LocalServer.FreePort();
+			using (LocalServer.Python(port, string.Format(@"import socket; s = socket.create_server(('127.0.0.1', {0})); [(c.sendall(b'220-welcome\r\n'), c.close()) for c in iter(lambda: s.accept()[0], None)]", port)))
+			using (FtpClient client = new FtpClient("127.0.0.1", port, "user", "secret"))
+			{
+				Assert.Throws<FtpConnectionException>(() => client.Connect());
+			}
+		}
+
+		[Fact]
+		public void ListingTimesWithoutAYearAreOfTheLastTwelveMonths()
+		{
+			DateTime ahead = DateTime.Now.AddDays(2);
+			string stamp = ahead.ToString("MMM dd HH:mm", System.Globalization.CultureInfo.InvariantCulture);
+			Assert.Equal(ahead.Year - 1, new FtpFile("-rw-r--r-- 1 owner group 5 " + stamp + " a.txt").Time.Year);
+			Assert.Equal(ahead.Year - 1, new FtpDirectory("drwxr-xr-x 2 owner group 4096 " + stamp + " sub").Time.Year);
 		}
 	}
 }

@@ -543,8 +543,9 @@ namespace Valvovio.Net.Ftp
             // Open the socket.
             _ftpSocketManager.ConnectDataSocket();
 
-            // Once data may be flowing, any failure, including a bad final reply, goes through the
-            // catch, which closes the data socket and reads one more reply before rethrowing.
+            // Once data may be flowing, any failure before the final reply goes through the catch,
+            // which closes the data socket and reads that reply before rethrowing; a bad final
+            // reply, already read, is thrown as it is.
             try
             {
                 // Create network stream.
@@ -582,7 +583,7 @@ namespace Valvovio.Net.Ftp
                     throw new FtpCommandException(_ftpSocketManager.ResponseString);
                 }
             }
-            catch
+            catch (Exception ex) when (!(ex is FtpCommandException))
             {
                 // Cancel the transfer.
                 _ftpSocketManager.CloseDataSocket();
@@ -754,7 +755,7 @@ namespace Valvovio.Net.Ftp
                     throw new FtpCommandException(_ftpSocketManager.ResponseString);
                 }
             }
-            catch (Exception)
+            catch (Exception ex) when (!(ex is FtpCommandException))
             {
                 // Cancel the transfer.
                 _ftpSocketManager.CloseDataSocket();

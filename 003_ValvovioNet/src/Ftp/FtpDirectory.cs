@@ -35,10 +35,10 @@ namespace Valvovio.Net.Ftp {
             if (Regex.IsMatch(unparsed, @"^d[rwx-]{9}[ ]+(\S+[ ]+){3}(\d+) (Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec) ( \d|\d{2}) (\d{2}:\d{2}) (.+)$")) {
                 // In "drwxr-xr-x 2 owner group 2048 May 11 08:15 prof", parts[3]="May",
                 // parts[4]="11", parts[5]="08:15" and parts[6]="prof". A day of " 5" is trimmed
-                // and padded to "05" to fit the dd format. With no year in the text, ParseExact
-                // uses the current year.
+                // and padded to "05" to fit the dd format. With no year in the text,
+                // ParseRecentTime fills in the year.
                 parts = Regex.Split(unparsed, @"^d[rwx-]{9}[ ]+(\S+[ ]+){3}(\d+) (Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec) ( \d|\d{2}) (\d{2}:\d{2}) (.+)$");
-                Time = DateTime.ParseExact(parts[3] + " " + parts[4].Trim().PadLeft(2, '0') + " " + parts[5], "MMM dd HH:mm", DateTimeFormatInfo.InvariantInfo);
+                Time = ParseRecentTime(parts[3] + " " + parts[4].Trim().PadLeft(2, '0') + " " + parts[5]);
                 Name = parts[6];
                 return;
             }

@@ -45,8 +45,8 @@ namespace Valvovio.Net.Ftp
                 string[] split = Regex.Split(unparsed, @"^-[rwx-]{9} [ 0-9]+ .+ .+ (\d+) (Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec)[ ]{1,2}(\d{1,2}) (\d{2}\:\d{2})[ ]+(.+)$");
 
                 // A single-digit day such as "5" is padded to "05" so the "dd" format accepts it.
-                // Since the line has no year, ParseExact fills in the current year.
-                Time = DateTime.ParseExact(split[2] + " " + split[3].Trim().PadLeft(2, '0') + " " + split[4], "MMM dd HH:mm", DateTimeFormatInfo.InvariantInfo);
+                // Since the line has no year, ParseRecentTime fills in the year.
+                Time = ParseRecentTime(split[2] + " " + split[3].Trim().PadLeft(2, '0') + " " + split[4]);
                 Size = long.Parse(split[1], NumberFormatInfo.InvariantInfo);
                 Name = split[5];
             }

@@ -3,6 +3,7 @@
  * either through the validating constructor or through the protected setters.
  */
 using System;
+using System.Globalization;
 
 namespace Valvovio.Net.Ftp
 {
@@ -59,6 +60,21 @@ namespace Valvovio.Net.Ftp
         {
             get { return _time; }
             protected set { _time = value; }
+        }
+
+        /// <summary>
+        /// Dates a listing's "MMM dd HH:mm" stamp, which has no year: such a stamp is from the last
+        /// twelve months, so one that would lie over a day ahead, or on a 29 February this year
+        /// lacks, is of the year before.
+        /// </summary>
+        protected static DateTime ParseRecentTime(string stamp)
+        {
+            DateTime time;
+            if (!DateTime.TryParseExact(DateTime.Now.Year + " " + stamp, "yyyy MMM dd HH:mm", DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out time) || time > DateTime.Now.AddDays(1))
+            {
+                time = DateTime.ParseExact((DateTime.Now.Year - 1) + " " + stamp, "yyyy MMM dd HH:mm", DateTimeFormatInfo.InvariantInfo);
+            }
+            return time;
         }
     }
 }

@@ -223,14 +223,15 @@ namespace Valvovio.Net.Ftp
                 return;
             }
 
+            _mainSocket?.Close();
             _mainSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             _unread = string.Empty;
 
             // A literal address is used as given; otherwise the name is resolved by DNS and the
-            // first address in the list is taken.
+            // first IPv4 address in the list is taken, as the sockets are IPv4.
             if (!IPAddress.TryParse(_server, out IPAddress? ip))
             {
-                ip = Dns.GetHostEntry(_server).AddressList[0];
+                ip = Array.Find(Dns.GetHostEntry(_server).AddressList, address => address.AddressFamily == AddressFamily.InterNetwork);
             }
 
             _mainIPEndPoint = new IPEndPoint(ip!, _port);
@@ -294,17 +295,17 @@ namespace Valvovio.Net.Ftp
         public void Disconnect()
         {
             // The data socket is closed first. QUIT is then sent and its reply read only while the
-            // control socket still reports connected, and the reference is dropped either way so
-            // the next Connect builds a new socket.
+            // control socket still reports connected, and the socket is closed and dropped either
+            // way so the next Connect builds a new socket.
             this.CloseDataSocket();
             if (_mainSocket is not null)
             {
                 if (_mainSocket.Connected)
                 {
                     this.SendCommand("QUIT");
-                    _mainSocket.Close();
                 }
 
+                _mainSocket.Close();
                 _mainSocket = null;
             }
 
@@ -416,7 +417,7 @@ namespace Valvovio.Net.Ftp
 
                 if (!IPAddress.TryParse(_server, out dataIP))
                 {
-                    dataIP = Dns.GetHostEntry(_server).AddressList[0];
+                    dataIP = Array.Find(Dns.GetHostEntry(_server).AddressList, address => address.AddressFamily == AddressFamily.InterNetwork);
                 }
 
                 _dataIPEndPoint = new IPEndPoint(dataIP!, dataPort);
@@ -505,15 +506,15 @@ namespace Valvovio.Net.Ftp
         {
             if (_dataSocket is not null)
             {
-                // The reference and the endpoint are cleared whether or not the socket was
-                // connected, so the next OpenDataSocket always creates a new socket.
-                if (_dataSocket.Connected)
-                {
-                    _dataSocket.Close();
-                }
-
+                // The socket is closed and the reference and the endpoint are cleared whether or
+                // not it was connected, so the next OpenDataSocket always creates a new socket.
+                _dataSocket.Close();
                 _dataSocket = null;
             }
+
+            // An active-mode listener that accepted no connection is closed as well.
+            _listeningSocket?.Close();
+            _listeningSocket = null;
 
             _dataIPEndPoint = null;
         }
@@ -543,6 +544,11 @@ namespace Valvovio.Net.Ftp
                 if (dataEndOfLinePosition < 0)
                 {
                     bytesReceived = _mainSocket!.Receive(buffer, buffer.Length, SocketFlags.None);
+                    if (bytesReceived == 0)
+                    {
+                        throw new FtpConnectionException("The server closed the connection before its reply was complete.");
+                    }
+
                     response += Encoding.ASCII.GetString(buffer, 0, bytesReceived);
                     continue;
                 }

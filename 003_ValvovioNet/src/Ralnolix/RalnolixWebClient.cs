@@ -133,7 +133,10 @@ namespace Valvovio.Net.Ralnolix
                 throw new ArgumentNullException("requestPayload");
             }
 
-            Send(requestPayload, new ResponsePayload());
+            using (ResponsePayload responsePayload = new ResponsePayload())
+            {
+                Send(requestPayload, responsePayload);
+            }
         }
 
         public void Send(RequestPayload requestPayload, ResponsePayload responsePayload)
@@ -280,7 +283,7 @@ namespace Valvovio.Net.Ralnolix
             {
                 //Dump Response Payload
                 responsePayload.BaseStream.Seek(0, SeekOrigin.Begin);
-                using (StreamReader streamReader = new StreamReader(responsePayload.BaseStream))
+                using (StreamReader streamReader = new StreamReader(responsePayload.BaseStream, System.Text.Encoding.UTF8, true, 1024, true))
                 {
                     throw new ResponseException(streamReader.ReadToEnd(), exception);
                 }

@@ -20,10 +20,12 @@ using Valvovio.Net.Mail.Exchange.ExchangeWebServices;
 namespace Valvovio.Net.Mail.Exchange {
     public class ExchangeAccount : Account, IDisposable {
         /// <summary>
-        /// Ids from the last listing query. It stays null until CheckItems first runs, and the
-        /// listing members test that null to decide whether to query the server.
+        /// Ids from the last listing query, of the folder _itemFolder names (null: the inbox). It
+        /// stays null until CheckItems first runs, and the listing members query the server when
+        /// it is null or of another folder.
         /// </summary>
         private List<ExchangeItemInfo> _itemInfo;
+        private string _itemFolder;
         private ExchangeServiceBinding _exchangeServiceBinding;
         private bool _disposed;
 
@@ -45,6 +47,7 @@ namespace Valvovio.Net.Mail.Exchange {
         private int CheckItems(string folderName) {
             // A fresh list is made on every call, so it holds only the items this query returns.
             _itemInfo = new List<ExchangeItemInfo>();
+            _itemFolder = folderName;
 
             var folder = default(FolderIdType);
             // A null name means the inbox. A name that matches no folder throws instead of falling
@@ -124,9 +127,8 @@ namespace Valvovio.Net.Mail.Exchange {
         /// <summary>
         /// Fetches the content of every given attachment in one GetAttachment request and copies
         /// each file attachment into a TempFileStream; attachments that are not FileAttachmentType
-        /// are skipped. If the call itself throws, the exception is swallowed and an empty
-        /// collection is returned. An error response message throws ExchangeException instead. The
-        /// array must be non-null.
+        /// are skipped. If the call itself throws, the exception reaches the caller, and an error
+        /// response message throws ExchangeException. The array must be non-null.
         /// </summary>
         private Collection<ExchangeAttachment> GetAttachments(AttachmentType[] attachments) {
             var ret = new Collection<ExchangeAttachment>();
@@ -148,7 +150,7 @@ namespace Valvovio.Net.Mail.Exchange {
                 girt = _exchangeServiceBinding.GetAttachment(git);
             }
             catch {
-                girt = null;
+                throw;
             }
 
             if (girt != null) {
@@ -268,7 +270,7 @@ namespace Valvovio.Net.Mail.Exchange {
                 if (rmt.ResponseClass == ResponseClassType.Success) {
                     var ffrmt = (FindFolderResponseMessageType)rmt;
                     foreach (var folder in ffrmt.RootFolder.Folders) {
-                        var t = (FolderType)folder;
+                        var t = (BaseFolderType)folder;
                         var fid = t.FolderId;
                         return fid;
                     }
@@ -369,11 +371,11 @@ namespace Valvovio.Net.Mail.Exchange {
         /// <summary>
         /// Because this is an iterator, the inbox query runs when enumeration starts, not when the
         /// property is read. Later enumerations yield the stored list without contacting the
-        /// server.
+        /// server, unless another folder was listed in between.
         /// </summary>
         public IEnumerable<ExchangeItemInfo> InboxMessages {
             get {
-                if (_itemInfo == null) {
+                if (_itemInfo == null || _itemFolder != null) {
                     CheckItems();
                 }
 
@@ -388,7 +390,7 @@ namespace Valvovio.Net.Mail.Exchange {
         /// call itself.
         /// </summary>
         public IEnumerable<ExchangeItemInfo> FolderMessages(string folderName) {
-            if (_itemInfo == null) {
+            if (_itemInfo == null || _itemFolder != folderName) {
                 CheckItems(folderName);
             }
 

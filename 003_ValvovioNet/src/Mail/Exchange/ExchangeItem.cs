@@ -64,7 +64,7 @@ namespace Valvovio.Net.Mail.Exchange
                 if (disposeManaged)
                 {
                     // Dispose attachemnets.
-                    foreach (ExchangeFileAttachment attachment in this.Attachments)
+                    foreach (ExchangeAttachment attachment in this.Attachments)
                         attachment.Dispose();
                 }
 
