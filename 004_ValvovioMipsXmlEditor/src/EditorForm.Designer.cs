@@ -3285,6 +3285,7 @@ namespace Valvovio.Mips.Xml.Editor
         #region statusbar
         private void Timer()
         {
+            this.timer1.Tick -= new EventHandler(this.timer1_Tick);
             this.timer1.Tick += new EventHandler(this.timer1_Tick);
             this.timer1.Enabled = true;
             this.timer1.Interval = 1000;
@@ -3334,7 +3335,7 @@ namespace Valvovio.Mips.Xml.Editor
         #region dialogs and folders
         private void selectDirectory(System.Windows.Forms.TextBox tb)
         {
-            string tbText = string.Empty;
+            string tbText = tb.Text;
             try
             {
                 using (System.Windows.Forms.FolderBrowserDialog folderdlg = new System.Windows.Forms.FolderBrowserDialog())
@@ -3518,7 +3519,7 @@ namespace Valvovio.Mips.Xml.Editor
                 {
                     if (!Path.IsPathRooted(tb.Text))
                     {
-                        string dropfolder = Path.Combine(this.txtImportDirectory.Text, tb.Text);
+                        string dropfolder = Path.Combine(tb == this.txtExportAttachmentsDirectory ? this.txtExportDirectory.Text : this.txtImportDirectory.Text, tb.Text);
 
                         if (!Directory.Exists(dropfolder) && this.ValidateFields)
                         {
@@ -3589,6 +3590,11 @@ namespace Valvovio.Mips.Xml.Editor
             {
                 try
                 {
+                    if (tb.Text.Length > 0 && !ValidationUtility.IsValidEmail(tb.Text) && this.ValidateFields)
+                    {
+                        e.Cancel = true;
+                        MessageBox.Show(Resources.msgNotValidEmail);
+                    }
                     foreach (var email in lstEmailReceivers.Items)
                     {
                         if (!ValidationUtility.IsValidEmail((string)email) && this.ValidateFields)

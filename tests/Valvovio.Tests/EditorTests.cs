@@ -147,6 +147,8 @@ namespace Valvovio.Tests
 		{
 			EditorForm editor = Open(file);
 			editor.tabControl1.SelectedTab = editor.tabPageXml;
+			Ui.Answer(editor.btnXmlDirectory.PerformClick, DialogResult.Cancel);
+			Assert.Equal("/in/xml", editor.txtXmlDirectory.Text);
 			Click(editor, "bindingNavigatorMoveNextItem");
 			Assert.Equal("xml two", editor.txtXmlTitle.Text);
 

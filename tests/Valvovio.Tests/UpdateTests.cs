@@ -8,6 +8,7 @@ using Valvovio.Mips.Xml.Editor;
 using Valvovio.Mips.Xml.Editor.Lib;
 using Valvovio.Mips.Xml.Editor.Settings;
 using Valvovio.Mips.Xml.Editor.Updater;
+using Valvovio.Mips.Xml.Editor.Updater.Download;
 using Xunit;
 
 namespace Valvovio.Tests
@@ -77,6 +78,11 @@ namespace Valvovio.Tests
 				Assert.Equal("Ok", Download(form, 0));
 				Assert.Equal(File.ReadAllBytes(Path.Combine(served, "setup.exe")), File.ReadAllBytes(Path.Combine(appconfig.DownloadFolder, "setup.exe")));
 				Assert.Equal("Error", Download(form, 1));
+
+				// the progress bar follows each event of a download
+				form.client_ProcessChanged(form, new DownloadClientEventArgs(DownloadClientState.Receiving, 10, 100, "0", 0, string.Empty));
+				form.client_ProcessChanged(form, new DownloadClientEventArgs(DownloadClientState.Receiving, 50, 100, "0", 0, string.Empty));
+				Assert.Equal(50, Ui.Control<ProgressBar>(form, "progressBar").Value);
 			}
 		}
 

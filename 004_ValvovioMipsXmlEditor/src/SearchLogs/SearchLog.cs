@@ -142,8 +142,9 @@ namespace Valvovio.Mips.Xml.Editor.SearchLogs
                 // and unmanaged resources.
                 if (disposing)
                 {
-                    // Dispose managed resources.
-                    this.fileStream.Dispose();
+                    // Dispose managed resources; the reader is missing when the file could not be opened.
+                    if (this.fileStream != null)
+                        this.fileStream.Dispose();
                 }
 
                 this.currentRow = null;

@@ -71,7 +71,7 @@ namespace Valvovio.Mips.Xml.Editor.SearchLogs
         private void openLogToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(toolStripStatusLabelDirectory.Text)
-                && !string.IsNullOrEmpty(toolStripStatusLabelDirectory.Text))
+                && !string.IsNullOrEmpty(this.SelectedLogfilePath))
             {
                 openfile(this.SelectedLogfilePath);
             }
@@ -185,7 +185,7 @@ namespace Valvovio.Mips.Xml.Editor.SearchLogs
                 foreach (string file in allowedFilesFilter)
                 {
                     tmp = file.Replace("*", string.Empty);
-                    if (fileextension.Equals(tmp))
+                    if (fileextension.Equals(tmp, StringComparison.OrdinalIgnoreCase))
                     {
                         allowed = true;
                         break;

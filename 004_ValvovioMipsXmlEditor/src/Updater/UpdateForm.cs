@@ -45,6 +45,8 @@ namespace Valvovio.Mips.Xml.Editor.Updater
 
         DownloadClientState previousState;
 
+        int previousPercent;
+
         Thread workerThread;
 
         static String CHECK_INSTALL = string.Empty;
@@ -422,6 +424,16 @@ namespace Valvovio.Mips.Xml.Editor.Updater
             
            
         }
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // a download still running is cancelled, whichever way the window is closed
+            if (workerThread != null && workerThread.IsAlive)
+            {
+                workerThread.Abort();
+            }
+            base.OnFormClosing(e);
+        }
+
         private void btnClose_Click(object sender, EventArgs e)
         {
             try
@@ -485,7 +497,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                     throw new ArgumentNullException("e");
                 }
 
-                if (e.State == previousState)
+                if (e.State == previousState && e.State != DownloadClientState.Receiving)
                     return;
 
                 double percentComplete;
@@ -498,6 +510,10 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                 {
                     percentComplete = (double)e.ProcessedBytes / (double)e.TotalBytes * 100d;
                 }
+                // while receiving, the status follows each whole percent
+                if (e.State == previousState && (int)percentComplete == previousPercent)
+                    return;
+                previousPercent = (int)percentComplete;
                 switch (e.State)
                 {
                     case DownloadClientState.Idle:
@@ -519,7 +535,8 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                     case DownloadClientState.Receiving:
                         SetStatus(Editor.Resources.DCStateReceiving, percentComplete, string.Empty, e.Elapsed, index, string.Empty);
                         UpdateProgressBar((int)percentComplete);
-                        System.Threading.Thread.Sleep(200);
+                        if (e.State != previousState)
+                            System.Threading.Thread.Sleep(200);
                         break;
                     case DownloadClientState.Error:
                         SetStatus(Editor.Resources.DCStateError, -1, StatusTypes.Error.ToString(), e.Elapsed, index, e.Error);
@@ -613,6 +630,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                 progressBar.Style = ProgressBarStyle.Marquee;
                 return;
             }
+            progressBar.Style = ProgressBarStyle.Continuous;
             
             if (percentDone > 100)
             {
@@ -659,7 +677,8 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                         catch { }
                         finally
                         {
-                            msc.Dispose();
+                            if (msc != null)
+                                msc.Dispose();
                             
                         }
 
@@ -672,8 +691,9 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                     }
                 }
             }
-            catch
+            catch (Exception exc)
             {
+                SetStatus(exc.Message);
             }
             this.runThisInstaller = false;
         }

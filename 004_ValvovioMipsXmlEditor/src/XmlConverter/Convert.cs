@@ -95,8 +95,8 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
         /// <summary>
         /// Returns true only after a file was written, with savefilename set to its path. On a
         /// missing file, an undetected version or an exception thrown here, it logs the error and
-        /// returns false with savefilename empty. Errors inside the startingFrom methods are caught
-        /// there and do not change the result.
+        /// returns false with savefilename empty. Errors inside the startingFrom methods end here
+        /// too, so no partial file is written.
         /// </summary>
         public bool From(string filename, Version version, out string savefilename)
         {
@@ -178,7 +178,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                 savefilename = Path.Combine(Path.GetDirectoryName(savefilename), addstring + ".xml");
             }
             // Each startingFrom method assigns xmlFile first, so after one has run the field is
-            // set here even if that method failed part way.
+            // set here.
             xmlFile.SaveAs(savefilename);
             Trace.TraceInformation("Saved as : " + savefilename);
             return savefilename;
@@ -349,11 +349,10 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                                         " filecollector=" + statisticsFileCollectorsFromDisk +
                                         " Total=" + statisticsTotal);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // Exceptions stop here and are only traced, so From still saves the partly filled
-                // xmlFile and returns true.
-                Trace.TraceError(ex.ToString());
+                // From traces the exception and returns false, saving nothing.
+                throw;
             }
 
         }
@@ -451,11 +450,10 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                                        " pdf="  + statisticsXmlFromDisk +
                                        " Total=" + statisticsTotal);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // As in the 1.7 path, a failure here leaves a partial xmlFile that From still
-                // saves.
-                Trace.TraceError(ex.ToString());
+                // As in the 1.7 path, From traces the exception and saves no partial xmlFile.
+                throw;
             }
         }
 
@@ -464,7 +462,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
         /// </summary>
         ~Convert()
         {
-            this.Dispose();
+            this.Dispose(false);
         }
 
         private bool disposed = false;

@@ -143,7 +143,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
                 //connecting
                 if (ProcessChanged != null)
                 {
-                    ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.Connecting, 0, obj.FileSize, stop.Elapsed.Duration().Milliseconds.ToString(), obj.Index,string.Empty));
+                    ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.Connecting, 0, obj.FileSize, stop.ElapsedMilliseconds.ToString(), obj.Index,string.Empty));
                 }
 
                 byte[] buffer = new byte[1024];
@@ -156,7 +156,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
                 //wainting response
                 if (ProcessChanged != null)
                 {
-                    ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.WaitingResponse, 0, obj.FileSize, stop.Elapsed.Duration().Milliseconds.ToString(), obj.Index, string.Empty));
+                    ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.WaitingResponse, 0, obj.FileSize, stop.ElapsedMilliseconds.ToString(), obj.Index, string.Empty));
                 }
 
 
@@ -176,7 +176,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
 
                                 if (ProcessChanged != null)
                                 {
-                                    ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.Receiving, receiveBytes, totalBytes, stop.Elapsed.Duration().Milliseconds.ToString(), obj.Index,string.Empty));
+                                    ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.Receiving, receiveBytes, totalBytes, stop.ElapsedMilliseconds.ToString(), obj.Index,string.Empty));
                                 }
 
                             } while (read > 0);
@@ -202,9 +202,10 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
             }
             catch (Exception ex)
             {
+                msg = ex.ToString();
                 if (ProcessChanged != null)
                 {
-                    ProcessChanged.Invoke(this, new DownloadClientEventArgs(DownloadClientState.Error, 0, 0, stop.Elapsed.Duration().Milliseconds.ToString(), obj.Index, ex.ToString()));
+                    ProcessChanged.Invoke(this, new DownloadClientEventArgs(DownloadClientState.Error, 0, 0, stop.ElapsedMilliseconds.ToString(), obj.Index, ex.ToString()));
                 }
             }
             finally
@@ -219,7 +220,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
             stop.Stop();
             if (ProcessChanged != null)
             {
-                ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.Completed, 0, 0, stop.Elapsed.Duration().Milliseconds.ToString(), obj.Index, string.Empty));
+                ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.Completed, 0, 0, stop.ElapsedMilliseconds.ToString(), obj.Index, string.Empty));
             }
 
             if (result)
@@ -228,7 +229,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
                 {
                     Index = obj.Index,
                     Message = string.Empty,
-                    Duration = stop.Elapsed.Duration().Milliseconds.ToString(),
+                    Duration = stop.ElapsedMilliseconds.ToString(),
                     Success = result
                 };
             }
@@ -237,7 +238,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
                 {
                     Index = obj.Index,
                     Message = msg,
-                    Duration = stop.Elapsed.Duration().Milliseconds.ToString(),
+                    Duration = stop.ElapsedMilliseconds.ToString(),
                     Success = result
                 };
         }
@@ -259,7 +260,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
 
                 if (ProcessChanged != null)
                 {
-                    ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.Connecting, 0, obj.FileSize, sw.Elapsed.Duration().Milliseconds.ToString(), obj.Index, string.Empty));
+                    ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.Connecting, 0, obj.FileSize, sw.ElapsedMilliseconds.ToString(), obj.Index, string.Empty));
                 }
 
                 byte[] buffer = new byte[1024];
@@ -270,7 +271,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
 
                 if (ProcessChanged != null)
                 {
-                    ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.WaitingResponse, 0, obj.FileSize, sw.Elapsed.Duration().Milliseconds.ToString(), obj.Index, string.Empty));
+                    ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.WaitingResponse, 0, obj.FileSize, sw.ElapsedMilliseconds.ToString(), obj.Index, string.Empty));
                 }
 
 
@@ -291,7 +292,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
 
                                 if (ProcessChanged != null)
                                 {
-                                    ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.Receiving, receiveBytes, totalBytes, sw.Elapsed.Duration().Milliseconds.ToString(), obj.Index, string.Empty));
+                                    ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.Receiving, receiveBytes, totalBytes, sw.ElapsedMilliseconds.ToString(), obj.Index, string.Empty));
                                 }
                             } while (read > 0);
                         }
@@ -315,7 +316,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
             {
                 if (ProcessChanged != null)
                 {
-                    ProcessChanged.Invoke(this, new DownloadClientEventArgs(DownloadClientState.Error, 0, 0, sw.Elapsed.Duration().Milliseconds.ToString(), obj.Index, ex.ToString()));
+                    ProcessChanged.Invoke(this, new DownloadClientEventArgs(DownloadClientState.Error, 0, 0, sw.ElapsedMilliseconds.ToString(), obj.Index, ex.ToString()));
                 }
                 return;
             }
@@ -332,7 +333,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
             sw.Stop();
             if (ProcessChanged != null)
             {
-                ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.Completed, 0, 0, sw.Elapsed.Duration().Milliseconds.ToString(), obj.Index, string.Empty));
+                ProcessChanged(this, new DownloadClientEventArgs(DownloadClientState.Completed, 0, 0, sw.ElapsedMilliseconds.ToString(), obj.Index, string.Empty));
             }           
 
           
@@ -378,15 +379,16 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
 
                 if (!string.IsNullOrEmpty(result))
                 {
-                    if (File.Exists(result))
+                    if (File.Exists(result) && FolderUtility.GetFileMD5(result) == obj.Md5)
                     {
                         success = true;
                     }
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                sMessage = ex.ToString();
             }
            
             stop.Stop();
@@ -398,7 +400,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
                 {
                     Index = obj.Index,
                     Message = string.Empty,
-                    Duration = stop.Elapsed.Duration().Milliseconds.ToString(),
+                    Duration = stop.ElapsedMilliseconds.ToString(),
                     Success = success
                 };
             }
@@ -407,7 +409,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Download
                 {
                     Index = obj.Index,
                     Message = sMessage,
-                    Duration = stop.Elapsed.Duration().Milliseconds.ToString(),
+                    Duration = stop.ElapsedMilliseconds.ToString(),
                     Success = success
                 };
            
