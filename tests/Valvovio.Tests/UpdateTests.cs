@@ -87,6 +87,34 @@ namespace Valvovio.Tests
 		}
 
 		[Fact]
+		public void ClosingTheWindowStopsItsDownload()
+		{
+			File.WriteAllBytes(Path.Combine(served, "setup.exe"), new byte[30000000]);
+			string downloaded = Path.Combine(appconfig.DownloadFolder, "setup.exe");
+			Func<int, long> lengthAfter = milliseconds =>
+			{
+				for (Stopwatch waited = Stopwatch.StartNew(); waited.ElapsedMilliseconds < milliseconds || !File.Exists(downloaded);)
+				{
+					System.Windows.Forms.Application.DoEvents();
+				}
+				return new FileInfo(downloaded).Length;
+			};
+			using (LocalServer http = LocalServer.Http(served, new Uri(appconfig.UpdateServerDownloadUrl).Port))
+			{
+				UpdateForm form = new UpdateForm(appconfig);
+				form.Show();
+				Ui.Control<ListView>(form, "listView").Items[0].Selected = true;
+				Ui.Control<Button>(form, "btnDownload").PerformClick();
+				lengthAfter(300);
+				form.Close();
+				form.Dispose();
+				long stopped = lengthAfter(500);
+				Assert.Equal(stopped, lengthAfter(1000));
+				Assert.True(stopped < 30000000);
+			}
+		}
+
+		[Fact]
 		public void ServerThatDoesNotAnswerGivesTheManifestError()
 		{
 			var shown = Ui.Answer(() => new UpdateForm(appconfig).Dispose(), DialogResult.OK, DialogResult.OK);
