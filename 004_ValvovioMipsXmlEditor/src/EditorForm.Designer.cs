@@ -3285,8 +3285,7 @@ namespace Valvovio.Mips.Xml.Editor
         #region statusbar
         private void Timer()
         {
-            this.timer1.Tick -= new EventHandler(this.timer1_Tick);
-            this.timer1.Tick += new EventHandler(this.timer1_Tick);
+            // the Tick handler is attached once, in InitializeComponent
             this.timer1.Enabled = true;
             this.timer1.Interval = 1000;
             this.timer1.Start();

@@ -69,10 +69,11 @@ namespace Valvovio.Net.Ftp
         /// </summary>
         protected static DateTime ParseRecentTime(string stamp)
         {
+            DateTime now = DateTime.Now;
             DateTime time;
-            if (!DateTime.TryParseExact(DateTime.Now.Year + " " + stamp, "yyyy MMM dd HH:mm", DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out time) || time > DateTime.Now.AddDays(1))
+            if (!DateTime.TryParseExact(now.Year + " " + stamp, "yyyy MMM dd HH:mm", DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out time) || time > now.AddDays(1))
             {
-                time = DateTime.ParseExact((DateTime.Now.Year - 1) + " " + stamp, "yyyy MMM dd HH:mm", DateTimeFormatInfo.InvariantInfo);
+                time = DateTime.ParseExact((now.Year - 1) + " " + stamp, "yyyy MMM dd HH:mm", DateTimeFormatInfo.InvariantInfo);
             }
             return time;
         }

@@ -497,9 +497,6 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                     throw new ArgumentNullException("e");
                 }
 
-                if (e.State == previousState && e.State != DownloadClientState.Receiving)
-                    return;
-
                 double percentComplete;
                 var index = e.Index;
                 if (e.TotalBytes == 0)
@@ -510,8 +507,8 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                 {
                     percentComplete = (double)e.ProcessedBytes / (double)e.TotalBytes * 100d;
                 }
-                // while receiving, the status follows each whole percent
-                if (e.State == previousState && (int)percentComplete == previousPercent)
+                // a repeated state is shown once, except that while receiving the status follows each whole percent
+                if (e.State == previousState && (e.State != DownloadClientState.Receiving || (int)percentComplete == previousPercent))
                     return;
                 previousPercent = (int)percentComplete;
                 switch (e.State)

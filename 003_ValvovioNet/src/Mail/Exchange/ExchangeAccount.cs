@@ -145,13 +145,7 @@ namespace Valvovio.Net.Mail.Exchange {
             }
             git.AttachmentIds = requestAttachmentIdTypes;
 
-            var girt = default(GetAttachmentResponseType);
-            try {
-                girt = _exchangeServiceBinding.GetAttachment(git);
-            }
-            catch {
-                throw;
-            }
+            var girt = _exchangeServiceBinding.GetAttachment(git);
 
             if (girt != null) {
                 var responses = girt.ResponseMessages.Items;
