@@ -5,7 +5,7 @@ namespace Valvovio.Mips.Xml.Config
 
 		public enum Clipboard
 		{
-			NONE = 10 * -1
+			NONE = -10
 		}
 
 		//
@@ -22,9 +22,9 @@ namespace Valvovio.Mips.Xml.Config
 		public const int MAX_QUARANTINE_MINUTES = 1440;
 		public const int MAX_FTPINTERVAL_MINUTES = 300;
 		public const int MIN_FTPINTERVAL_MINUTES = 2;
-		public const int MIN_SENDMODE = (int)-1;
-		public const int DEFAULT_SENDMODE = (int)0;
-		public const int MAX_SENDMODE = (int)3;
+		public const int MIN_SENDMODE = -1;
+		public const int DEFAULT_SENDMODE = 0;
+		public const int MAX_SENDMODE = 3;
 		public const int MIN_FTP_PORT = 1;
 		public const int MAX_FTP_PORT = 65535;
 		public const int DEFAULT_FTP_PORT = 21;

@@ -14,11 +14,11 @@ namespace Valvovio.Mips.Xml.Config.Settings
 	public class ProcessingSettings
 	{
 		#region MEMBERS
-		private int _quarantineTimeHours = 1;
-		private int _quarantineTimeMinutes = 1;
-		private int _processdelaySeconds = 30;
-		private int _archivingDays = 30;
-		private int _ftpintervalminutes = 60;
+		private int _quarantineTimeHours = Globals.DEFAULT_QUARANTINETIME_HOURS;
+		private int _quarantineTimeMinutes = Globals.DEFAULT_QUARANTINETIME_MINUTES;
+		private int _processdelaySeconds = Globals.DEFAULT_PROCESSDELAY_SECONDS;
+		private int _archivingDays = Globals.DEFAULT_ARCHIVE_DAYS;
+		private int _ftpintervalminutes = Globals.DEFAULT_FTPINTERVAL_MINUTES;
 		#endregion
 
 		#region PROPERTIES

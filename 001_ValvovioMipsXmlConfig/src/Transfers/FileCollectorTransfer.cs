@@ -60,7 +60,7 @@ namespace Valvovio.Mips.Xml.Config.Transfers
 			{
 				try
 				{
-					if ((int)value >= -1 && (int)value <= 2) sendMode = value;
+					if (value >= SendModeType.UNKNOWN && value <= SendModeType.SEND2) sendMode = value;
 				}
 				catch
 				{

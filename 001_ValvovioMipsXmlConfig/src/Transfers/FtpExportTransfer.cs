@@ -67,8 +67,8 @@ namespace Valvovio.Mips.Xml.Config.Transfers
 			{
 				try
 				{
-					if ((int)value >= (int)(SendModeType.UNKNOWN) &&
-						 (int)value <= (int)(SendModeType.SEND2))
+					if (value >= SendModeType.UNKNOWN &&
+						 value <= SendModeType.SEND2)
 						sendMode = value;
 				}
 				catch{}

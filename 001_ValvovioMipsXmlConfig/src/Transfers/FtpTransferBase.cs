@@ -66,7 +66,7 @@ namespace Valvovio.Mips.Xml.Config.Transfers
             }
             set
             {
-                if (value < 1 || value > 65535)
+                if (value < Globals.MIN_FTP_PORT || value > Globals.MAX_FTP_PORT)
                 {
                     throw new ArgumentOutOfRangeException(value.ToString(), "Ftp Port Out Of Range");
                 }
@@ -105,7 +105,7 @@ namespace Valvovio.Mips.Xml.Config.Transfers
         private bool isSecured;
         private bool useBinaryMode;
         private string ftpServer = string.Empty;
-        private int ftpPort = 21;
+        private int ftpPort = Globals.DEFAULT_FTP_PORT;
         private string ftpUser = string.Empty;
         private string ftpPassword = string.Empty;
 

@@ -70,7 +70,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
         /// <returns>if value is valid</returns>
         public static bool IsQuarantinehoursValid(int value)
         {
-            if (value < 0 || value > 24)
+            if (value < Globals.MIN_QUARANTINE_HOURS || value > Globals.MAX_QUARANTINE_HOURS)
             {
                 return false;
             }
@@ -83,7 +83,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
         /// <returns>if value is valid</returns>
         public static bool IsQuarantineminutesValid(int value)
         {
-            if (value < 0 || value > 1440)
+            if (value < Globals.MIN_QUARANTINE_MINUTES || value > Globals.MAX_QUARANTINE_MINUTES)
             {
                 return false;
             }
@@ -96,7 +96,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
         /// <returns> if value is valid</returns>
         public static bool IsArchivingdaysValid(int value)
         {
-            if (value < 1 || value > 365)
+            if (value < Globals.MIN_ARCHIVE_DAYS || value > Globals.MAX_ARCHIVE_DAYS)
             {
                 return false;
             }
@@ -110,7 +110,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
         /// <returns> if value is valid</returns>
         public static bool IsProcessDelaySecondsValid(int value)
         {
-            if (value < 20 || value > 300)
+            if (value < Globals.MIN_PROCESSDELAY_SECONDS || value > Globals.MAX_PROCESSDELAY_SECONDS)
             {
                 return false;
             }
@@ -124,7 +124,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
         /// <returns>if value is valid</returns>
         public static bool IsSendmodeValid(int value)
         {
-            if (value < -1 || value > 3)
+            if (value < Globals.MIN_SENDMODE || value > Globals.MAX_SENDMODE)
             {
                 return false;
             }
@@ -139,7 +139,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
         /// <returns>if value is valid</returns>
         public static bool IsFTPPortValid(int value)
         {
-            if (value < 1 || value > 65535)
+            if (value < Globals.MIN_FTP_PORT || value > Globals.MAX_FTP_PORT)
             {
                 return false;
             }
@@ -154,7 +154,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
         /// <returns>if value is valid</returns>
         public static bool IsFTPIntervalValid(int value)
         {
-            if (value < 2 || value > 300)
+            if (value < Globals.MIN_FTPINTERVAL_MINUTES || value > Globals.MAX_FTPINTERVAL_MINUTES)
             {
                 return false;
             }
