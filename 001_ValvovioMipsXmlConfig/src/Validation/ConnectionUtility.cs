@@ -96,10 +96,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
 			using (var client = new TcpClient())
 			{
 
-				var serverAddress = serverUrl;
-				var serverPort = port;
-
-				client.Connect(serverAddress, serverPort);
+				client.Connect(serverUrl, port);
 
 				if (ssl)
 				{
@@ -108,12 +105,12 @@ namespace Valvovio.Mips.Xml.Config.Validation
 						using (var sslStream = new SslStream(networkStream))
 						{
 
-							sslStream.AuthenticateAsClient(serverAddress);
+							sslStream.AuthenticateAsClient(serverUrl);
 
 							using (var writer = new StreamWriter(sslStream))
 							using (var reader = new StreamReader(sslStream))
 							{
-								writer.WriteLine("EHLO "+ serverAddress);
+								writer.WriteLine("EHLO " + serverUrl);
 								writer.Flush();
 
 								smtpConnected = isSMTPConnectedResponseCode(reader.ReadLine());
@@ -129,7 +126,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
 						using (var writer = new StreamWriter(networkStream))
 						using (var reader = new StreamReader(networkStream))
 						{
-							writer.WriteLine("EHLO " + serverAddress);
+							writer.WriteLine("EHLO " + serverUrl);
 							writer.Flush();
 
 							smtpConnected = isSMTPConnectedResponseCode(reader.ReadLine());
@@ -164,9 +161,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
 			catch (WebException we)
 			{
 				// This exception is thrown if the HTTP response code is not HttpStatusCode.OK.
-				string theMessage = string.Format("WebException: The following error occured : {0}", we.Status.ToString());
-
-				exceptionMessage = theMessage;
+				exceptionMessage = string.Format("WebException: The following error occured : {0}", we.Status.ToString());
 			}
 			catch (Exception ex)
 			{

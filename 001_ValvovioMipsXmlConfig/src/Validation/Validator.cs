@@ -341,7 +341,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
         {
             foreach (object o in xmlFile.Finvoices)
             {
-                Valvovio.Mips.Xml.Config.Transfers.FinvoiceXmlTransfer obj = o as FinvoiceXmlTransfer;
+                FinvoiceXmlTransfer obj = o as FinvoiceXmlTransfer;
 
                 if (obj != null)
                 {
@@ -450,7 +450,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
         {
             foreach (object o in xmlFile.Scanned)
             {
-                Valvovio.Mips.Xml.Config.Transfers.ScannedPdfTransfer obj = o as ScannedPdfTransfer;
+                ScannedPdfTransfer obj = o as ScannedPdfTransfer;
 
                 if (obj != null)
                 {
@@ -569,7 +569,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
         {
             foreach (object o in xmlFile.Exports)
             {
-                Valvovio.Mips.Xml.Config.Transfers.FtpExportTransfer obj = o as FtpExportTransfer;
+                FtpExportTransfer obj = o as FtpExportTransfer;
 
                 if (obj != null)
                 {
