@@ -20,7 +20,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
 
         // Service Controllers.
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        MipsServiceController[] serviceControllers = new MipsServiceController[5];
+        MipsServiceController[] serviceControllers = new MipsServiceController[SERVICENAME_COUNT];
 
 
         #endregion //Variable delclaration
@@ -156,7 +156,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
         {
             this.IsServiceControllersOn = false;
 
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < SERVICENAME_COUNT; i++)
             {
                 if (serviceControllers[i] != null)
                 {
@@ -400,7 +400,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
 
         public void CopyPasteXml(int toindex)
         {
-            if (CopyFromIndex != -10)
+            if (CopyFromIndex != (int)Clipboard.NONE)
             {
                 this.MipsXMLFile.CopyAsNewFinvoice(CopyFromIndex, toindex);
             }
@@ -408,7 +408,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
 
         public void CopyPastePdf(int toindex)
         {
-            if (CopyFromIndex != -10)
+            if (CopyFromIndex != (int)Clipboard.NONE)
             {
                 this.MipsXMLFile.CopyAsNewScanned(CopyFromIndex, toindex);
             }
@@ -416,7 +416,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
 
         public void CopyPasteExport(int toindex)
         {
-            if (CopyFromIndex != -10)
+            if (CopyFromIndex != (int)Clipboard.NONE)
             {
                 this.MipsXMLFile.CopyAsNewExport(CopyFromIndex, toindex);
             }
@@ -424,7 +424,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
 
         public void CopyPasteImport(int toindex)
         {
-            if (CopyFromIndex != -10)
+            if (CopyFromIndex != (int)Clipboard.NONE)
             {
                 this.MipsXMLFile.CopyAsNewImport(CopyFromIndex, toindex);
             }
@@ -432,7 +432,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
 
         public void CopyPasteFileCollector(int toindex)
         {
-            if (CopyFromIndex != -10)
+            if (CopyFromIndex != (int)Clipboard.NONE)
             {
                 this.MipsXMLFile.CopyAsNewFileCollector(CopyFromIndex, toindex);
             }
@@ -441,7 +441,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
 
         public void CutPasteXml(int toindex)
         {
-            if (CopyFromIndex != -10)
+            if (CopyFromIndex != (int)Clipboard.NONE)
             {
                 this.MipsXMLFile.CutInsertAsNewFinvoice(CopyFromIndex, toindex);
             }
@@ -449,7 +449,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
 
         public void CutPastePdf(int toindex)
         {
-            if (CopyFromIndex != -10)
+            if (CopyFromIndex != (int)Clipboard.NONE)
             {
                 this.MipsXMLFile.CutInsertAsNewScanned(CopyFromIndex, toindex);
             }
@@ -457,7 +457,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
 
         public void CutPasteExport(int toindex)
         {
-            if (CopyFromIndex != -10)
+            if (CopyFromIndex != (int)Clipboard.NONE)
             {
                 this.MipsXMLFile.CutInsertAsNewExport(CopyFromIndex, toindex);
             }
@@ -465,7 +465,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
 
         public void CutPasteImport(int toindex)
         {
-            if (CopyFromIndex != -10)
+            if (CopyFromIndex != (int)Clipboard.NONE)
             {
                 this.MipsXMLFile.CutInsertAsNewImport(CopyFromIndex, toindex);
             }
@@ -473,7 +473,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
 
         public void CutPasteFileCollector(int toindex)
         {
-            if (CopyFromIndex != -10)
+            if (CopyFromIndex != (int)Clipboard.NONE)
             {
                 this.MipsXMLFile.CutInsertAsNewFileCollector(CopyFromIndex, toindex);
             }
