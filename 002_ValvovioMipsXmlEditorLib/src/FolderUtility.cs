@@ -27,8 +27,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
         [System.Diagnostics.DebuggerStepThrough()]
         static string getProgramFiles_Manufacturer_addProgramFolder(string programNamefolder)
         {
-            string ret = Path.Combine(ProgramFilesx86(), Path.Combine("Valvovio", programNamefolder));
-            return ret;
+            return Path.Combine(ProgramFilesx86(), Path.Combine("Valvovio", programNamefolder));
         }
 
         #endregion //ProgramData / ProgramFiles / Documents and Settings
@@ -68,11 +67,7 @@ namespace Valvovio.Mips.Xml.Editor.Lib
         {
             if (File.Exists(path))
             {
-                Assembly current = Assembly.ReflectionOnlyLoadFrom(path);
-                AssemblyName appName = current.GetName();
-                System.Version app_version = appName.Version;
-
-                return app_version;
+                return Assembly.ReflectionOnlyLoadFrom(path).GetName().Version;
             }
 
             return null;
@@ -81,20 +76,13 @@ namespace Valvovio.Mips.Xml.Editor.Lib
         [PermissionSetAttribute(SecurityAction.LinkDemand, Name = "FullTrust")]
         public static string getExecutingName()
         {
-            Assembly current = Assembly.GetExecutingAssembly();
-            AssemblyName appName = current.GetName();
-
-            return appName.Name;
+            return Assembly.GetExecutingAssembly().GetName().Name;
         }
 
         [PermissionSetAttribute(SecurityAction.LinkDemand, Name = "FullTrust")]
         public static System.Version getExecutingVersion()
         {
-            Assembly current = Assembly.GetExecutingAssembly();
-            AssemblyName appName = current.GetName();
-            System.Version app_version = appName.Version;
-
-            return app_version;
+            return Assembly.GetExecutingAssembly().GetName().Version;
         }
 
         #endregion //Execute library
