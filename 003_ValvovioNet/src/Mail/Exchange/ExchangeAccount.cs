@@ -151,10 +151,9 @@ namespace Valvovio.Net.Mail.Exchange {
                 var responses = girt.ResponseMessages.Items;
                 foreach (var response in responses) {
                     if (response.ResponseClass == ResponseClassType.Success) {
-                        var ret2 = response as AttachmentInfoResponseMessageType;
-                        var atts = ret2.Attachments;
+                        var attachmentInfo = response as AttachmentInfoResponseMessageType;
 
-                        foreach (var att in atts) {
+                        foreach (var att in attachmentInfo.Attachments) {
                             var afat = att as FileAttachmentType;
                             if (afat != null) {
                                 var content = new TempFileStream();
@@ -226,16 +225,13 @@ namespace Valvovio.Net.Mail.Exchange {
             var ff = new FindFolderType();
             ff.Traversal = FolderQueryTraversalType.Deep;
 
-            var dfid = new DistinguishedFolderIdType();
-            dfid.Id = DistinguishedFolderIdNameType.root;
-
             var frst = new FolderResponseShapeType();
             frst.BaseShape = DefaultShapeNamesType.Default;
             ff.FolderShape = frst;
 
             ff.ParentFolderIds = new[] {
                     new DistinguishedFolderIdType {
-                        Id = dfid.Id
+                        Id = DistinguishedFolderIdNameType.root
                     }
                 };
 
@@ -264,9 +260,7 @@ namespace Valvovio.Net.Mail.Exchange {
                 if (rmt.ResponseClass == ResponseClassType.Success) {
                     var ffrmt = (FindFolderResponseMessageType)rmt;
                     foreach (var folder in ffrmt.RootFolder.Folders) {
-                        var t = (BaseFolderType)folder;
-                        var fid = t.FolderId;
-                        return fid;
+                        return folder.FolderId;
                     }
                 }
                 else {
