@@ -50,7 +50,7 @@ namespace Valvovio.Net.Ftp
         /// <summary>
         /// Holds the full string of the last response
         /// </summary>
-        private string? _responseString;
+        private string _responseString;
 
         /// <summary>
         /// Text received after the last reply read, such as a second reply that arrived with it
@@ -94,32 +94,32 @@ namespace Valvovio.Net.Ftp
         /// <summary>
         /// The socket used for maintaining the connection to the remote host
         /// </summary>
-        private Socket? _mainSocket;
+        private Socket _mainSocket;
 
         /// <summary>
         /// The socket used for listening for the connection from the remote during
         /// an active mode data transfer
         /// </summary>
-        private Socket? _listeningSocket;
+        private Socket _listeningSocket;
 
         /// <summary>
         /// The socket used for connecting to the remote during a passive mode
         /// transfer, or the socket used for accepting the connection from the
         /// remote for an active mode transfer.
         /// </summary>
-        private Socket? _dataSocket;
+        private Socket _dataSocket;
 
         /// <summary>
         /// The IP address and port number of the remote that the maintenance
         /// connection is connected to
         /// </summary>
-        private IPEndPoint? _mainIPEndPoint;
+        private IPEndPoint _mainIPEndPoint;
 
         /// <summary>
         /// The IP address and port number of the remote for which the data
         /// connection has been setup
         /// </summary>
-        private IPEndPoint? _dataIPEndPoint;
+        private IPEndPoint _dataIPEndPoint;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="FtpSocketManager"/> class
@@ -209,7 +209,7 @@ namespace Valvovio.Net.Ftp
         /// <summary>
         /// Gets the active data socket, only used internally for listing removal
         /// </summary>
-        public Socket? DataSocket => _dataSocket;
+        public Socket DataSocket => _dataSocket;
 
         /// <summary>
         /// Connects and authenticates with the remote host
@@ -229,12 +229,12 @@ namespace Valvovio.Net.Ftp
 
             // A literal address is used as given; otherwise the name is resolved by DNS and the
             // first IPv4 address in the list is taken, as the sockets are IPv4.
-            if (!IPAddress.TryParse(_server, out IPAddress? ip))
+            if (!IPAddress.TryParse(_server, out IPAddress ip))
             {
                 ip = Array.Find(Dns.GetHostEntry(_server).AddressList, address => address.AddressFamily == AddressFamily.InterNetwork);
             }
 
-            _mainIPEndPoint = new IPEndPoint(ip!, _port);
+            _mainIPEndPoint = new IPEndPoint(ip, _port);
 
             // Only the receive timeout is set, so each Receive in ReadResponse waits at most
             // _timeout milliseconds (10000 by default) before the socket throws.
@@ -247,7 +247,7 @@ namespace Valvovio.Net.Ftp
             this.ReadResponse();
             if (this.ResponseCode != FtpResponseCode.ReadyForNewUser)
             {
-                string refused = _responseString!;
+                string refused = _responseString;
                 this.Disconnect();
                 throw new FtpConnectionException(refused);
             }
@@ -263,14 +263,14 @@ namespace Valvovio.Net.Ftp
 
                 if (this.ResponseCode != FtpResponseCode.UserLoggedIn)
                 {
-                    string refused = _responseString!;
+                    string refused = _responseString;
                     this.Disconnect();
                     throw new FtpConnectionException(refused);
                 }
                 else
                 {
                     // The reply text of the successful login becomes WelcomeMessage.
-                    _welcomeMessage = this.ResponseString!;
+                    _welcomeMessage = this.ResponseString;
                 }
             }
 
@@ -280,7 +280,7 @@ namespace Valvovio.Net.Ftp
             switch (this.ResponseCode)
             {
                 case FtpResponseCode.NameSystemType:
-                    _systemType = ParseSystemType(this.ResponseString!);
+                    _systemType = ParseSystemType(this.ResponseString);
                     break;
 
                 default:
@@ -317,14 +317,11 @@ namespace Valvovio.Net.Ftp
         /// </summary>
         public void OpenDataSocket()
         {
-            // _passiveMode is compared with this constant true, so true picks PASV and false picks
-            // PORT. Connect runs first because both paths need the control socket, and the active
-            // path reads its local address.
-            const bool isPassive = true;
-
+            // True picks PASV and false picks PORT. Connect runs first because both paths need the
+            // control socket, and the active path reads its local address.
             this.Connect();
 
-            if (_passiveMode == isPassive)
+            if (_passiveMode)
             {
                 this.OpenDataSocketPassive();
             }
@@ -372,16 +369,16 @@ namespace Valvovio.Net.Ftp
 
             if (this.ResponseCode != FtpResponseCode.EnteringPassiveMode)
             {
-                string refused = _responseString!;
+                string refused = _responseString;
                 this.Disconnect();
                 throw new FtpDataSocketException(refused);
             }
 
             // Parse out the IP address and pot number to connect the data socket to.
-            if (!Regex.Match(this.ResponseString!, @"^227(.*)\(\d{1,3},\d{1,3},\d{1,3},\d{1,3},\d{1,3},\d{1,3}\).*$").Success)
+            if (!Regex.Match(this.ResponseString, @"^227(.*)\(\d{1,3},\d{1,3},\d{1,3},\d{1,3},\d{1,3},\d{1,3}\).*$").Success)
             {
                 this.Disconnect();
-                throw new FtpResponseException(string.Format(CultureInfo.InvariantCulture, "MalformedPasvResponse", _responseString!));
+                throw new FtpResponseException(string.Format(CultureInfo.InvariantCulture, "MalformedPasvResponse", _responseString));
             }
 
             // The text between the first "(" and the first ")" is cut out: startIndex points just
@@ -394,7 +391,7 @@ namespace Valvovio.Net.Ftp
             if (octets.Length < 6)
             {
                 this.Disconnect();
-                throw new FtpResponseException(string.Format(CultureInfo.InvariantCulture, "MalformedPasvResponse", _responseString!));
+                throw new FtpResponseException(string.Format(CultureInfo.InvariantCulture, "MalformedPasvResponse", _responseString));
             }
 
             // Only the last two numbers are used: the port is the fifth number times 256 plus the
@@ -413,14 +410,14 @@ namespace Valvovio.Net.Ftp
                 // Activially connect the data socket to the remote host
                 _dataSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
-                IPAddress? dataIP = null;
+                IPAddress dataIP = null;
 
                 if (!IPAddress.TryParse(_server, out dataIP))
                 {
                     dataIP = Array.Find(Dns.GetHostEntry(_server).AddressList, address => address.AddressFamily == AddressFamily.InterNetwork);
                 }
 
-                _dataIPEndPoint = new IPEndPoint(dataIP!, dataPort);
+                _dataIPEndPoint = new IPEndPoint(dataIP, dataPort);
                 _dataSocket.Connect(_dataIPEndPoint);
             }
             catch (SocketException ex)
@@ -442,10 +439,10 @@ namespace Valvovio.Net.Ftp
 
                 // The listener binds to the local address of the control socket. Port 0 lets the
                 // system choose a free port, which is read back on the next lines.
-                var ip = ((IPEndPoint)_mainSocket!.LocalEndPoint!).Address;
+                var ip = ((IPEndPoint)_mainSocket.LocalEndPoint).Address;
                 _listeningSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 _listeningSocket.Bind(new IPEndPoint(ip, 0));
-                int port = ((IPEndPoint)_listeningSocket.LocalEndPoint!).Port;
+                int port = ((IPEndPoint)_listeningSocket.LocalEndPoint).Port;
 
                 // A backlog of one is enough because only the server's single data connection is
                 // accepted.
@@ -457,7 +454,7 @@ namespace Valvovio.Net.Ftp
 
                 if (this.ResponseCode != FtpResponseCode.CommandOk)
                 {
-                    string refused = this.ResponseString!;
+                    string refused = this.ResponseString;
                     this.Disconnect();
                     throw new FtpDataSocketException(refused);
                 }
@@ -485,8 +482,8 @@ namespace Valvovio.Net.Ftp
             try
             {
                 // Activially accept the data connection from the remote host
-                _dataSocket = _listeningSocket!.Accept();
-                _listeningSocket!.Close();
+                _dataSocket = _listeningSocket.Accept();
+                _listeningSocket.Close();
                 _listeningSocket = null;
             }
             catch (SocketException ex)
@@ -536,14 +533,14 @@ namespace Valvovio.Net.Ftp
             // The reply is complete when its last line starts with three digits and a space,
             // which marks the final line of a reply. A multi-line reply such as "230-Welcome"
             // followed by "230 Logged in" keeps reading past the hyphenated lines.
-            bool IsComplete() => dataLines.Count > 0 && Regex.IsMatch(dataLines[dataLines.Count - 1]!, @"^\d{3} .*$");
+            bool IsComplete() => dataLines.Count > 0 && Regex.IsMatch(dataLines[dataLines.Count - 1], @"^\d{3} .*$");
 
             do
             {
                 dataEndOfLinePosition = response.IndexOf("\r\n", StringComparison.OrdinalIgnoreCase);
                 if (dataEndOfLinePosition < 0)
                 {
-                    bytesReceived = _mainSocket!.Receive(buffer, buffer.Length, SocketFlags.None);
+                    bytesReceived = _mainSocket.Receive(buffer, buffer.Length, SocketFlags.None);
                     if (bytesReceived == 0)
                     {
                         throw new FtpConnectionException("The server closed the connection before its reply was complete.");
@@ -570,7 +567,7 @@ namespace Valvovio.Net.Ftp
 
             // The code comes from the first three characters of the final line; if Enum.Parse
             // throws ArgumentException, the code is set to None.
-            string responseCode = dataLines[dataLines.Count - 1]!.Substring(0, 3);
+            string responseCode = dataLines[dataLines.Count - 1].Substring(0, 3);
             try
             {
                 _responseCode = (FtpResponseCode)Enum.Parse(typeof(FtpResponseCode), responseCode);
@@ -582,7 +579,7 @@ namespace Valvovio.Net.Ftp
 
             // ResponseString holds every line of the reply joined with Environment.NewLine, not
             // only the final line.
-            _responseString = string.Join(Environment.NewLine!, dataLines.ToArray());
+            _responseString = string.Join(Environment.NewLine, dataLines.ToArray());
         }
 
         /// <summary>
@@ -619,7 +616,7 @@ namespace Valvovio.Net.Ftp
             // so non-ASCII characters in a command or password are replaced.
             command += "\r\n";
             byte[] cmdBytes = Encoding.ASCII.GetBytes(command.ToCharArray());
-            _mainSocket!.Send(cmdBytes, cmdBytes.Length, SocketFlags.None);
+            _mainSocket.Send(cmdBytes, cmdBytes.Length, SocketFlags.None);
 
             // Every command reads exactly one reply. A command that leads to two replies, such as
             // LIST, needs an extra ReadResponse from the caller.
@@ -670,7 +667,7 @@ namespace Valvovio.Net.Ftp
             if (Array.IndexOf(expectedResponseCodes, this.ResponseCode) == -1)
             {
                 this.CloseDataSocket();
-                throw new FtpCommandException(this.ResponseString!);
+                throw new FtpCommandException(this.ResponseString);
             }
 
             // In active mode this accepts the server's connection. The data is then read until
@@ -679,7 +676,7 @@ namespace Valvovio.Net.Ftp
             this.ConnectDataSocket();
             do
             {
-                received = this.DataSocket!.Receive(listBuffer, listBuffer.Length, SocketFlags.None);
+                received = this.DataSocket.Receive(listBuffer, listBuffer.Length, SocketFlags.None);
                 sb.Append(Encoding.ASCII.GetString(listBuffer, 0, received));
             }
             while (received > 0);
@@ -698,7 +695,7 @@ namespace Valvovio.Net.Ftp
             }
             else if (this.ResponseCode != FtpResponseCode.RequestSuccessful)
             {
-                throw new FtpDataSocketException(this.ResponseString!);
+                throw new FtpDataSocketException(this.ResponseString);
             }
 
             // Lines are split by turning CRLF into "|" and dropping empty entries, so "a\r\nb\r\n"

@@ -79,7 +79,7 @@ namespace Valvovio.Net.Ralnolix
                     // CreateHeader runs before CreateBody, so a subclass cannot rely on the body
                     // being written first. WriteEndDocument closes the body and kirjekuori
                     // elements left open.
-                    xmlWriter!.WriteStartElement("kirjekuori");
+                    xmlWriter.WriteStartElement("kirjekuori");
                     serializer.Serialize(xmlWriter, this.CreateHeader());
                     xmlWriter.WriteStartElement("body");
                     this.CreateBody(xmlWriter);

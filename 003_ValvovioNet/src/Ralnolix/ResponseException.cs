@@ -21,7 +21,7 @@ namespace Valvovio.Net.Ralnolix
         /// <summary>
         /// Set only by the three-argument constructor; every other constructor leaves it null.
         /// </summary>
-        private string? _response;
+        private string _response;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ResponseException"/> class.
@@ -35,7 +35,7 @@ namespace Valvovio.Net.Ralnolix
         /// specified exception message.
         /// </summary>
         /// <param name="message">The exception message.</param>
-        public ResponseException(string? message) : base(message)
+        public ResponseException(string message) : base(message)
         {
         }
 
@@ -45,7 +45,7 @@ namespace Valvovio.Net.Ralnolix
         /// </summary>
         /// <param name="message">The message.</param>
         /// <param name="innerException">The inner exception.</param>
-        public ResponseException(string? message, Exception? innerException) : base(message, innerException)
+        public ResponseException(string message, Exception innerException) : base(message, innerException)
         {
         }
 
@@ -60,7 +60,7 @@ namespace Valvovio.Net.Ralnolix
         /// <para>The <paramref name="response"/> is <b>null</b>.</para>
         /// </exception>
         [Obsolete("Place response to message.", true)]
-        public ResponseException(string? message, string? response, Exception? innerException) : base(message, innerException)
+        public ResponseException(string message, string response, Exception innerException) : base(message, innerException)
         {
             // The Obsolete error flag makes C# code that calls this constructor fail to compile.
             // When it does run, a null response throws; otherwise the text is kept in _response.
@@ -80,7 +80,7 @@ namespace Valvovio.Net.Ralnolix
         /// object data about the exception being thrown.</param>
         /// <param name="context">The <see cref="StreamingContext"/> that contains contextual
         /// information about the source or destination.</param>
-        protected ResponseException(SerializationInfo? info, StreamingContext context) : base(info, context)
+        protected ResponseException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
         }
 
@@ -96,20 +96,20 @@ namespace Valvovio.Net.Ralnolix
         /// <para>The <paramref name="info"/> parameter is a <b>null</b>.</para>
         /// </exception>
         [SecurityPermissionAttribute(SecurityAction.Demand, SerializationFormatter = true)]
-        public override void GetObjectData(SerializationInfo? info, StreamingContext context)
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             // Adds nothing of its own, so only the base Exception fields, including the message,
             // are written. The base throws ArgumentNullException for a null info, and the
             // SecurityPermission demand requires callers to hold the serialization formatter
             // permission.
-            base.GetObjectData(info!, context);
+            base.GetObjectData(info, context);
         }
 
         /// <summary>
         /// Gets the response causing this exception to be thrown.
         /// </summary>
         [Obsolete("Use Message property isntead.", true)]
-        public string? Response
+        public string Response
         {
             get
             {
