@@ -241,7 +241,7 @@ namespace Valvovio.Mips.Xml.Config.Validation
 			if (Int32.TryParse(theReturnCode, out returnCode))
 			{
 
-				if (returnCode == 230)
+				if (returnCode == (int)FtpResponseCode.UserLoggedIn)
 				{
 					return true;
 				}
