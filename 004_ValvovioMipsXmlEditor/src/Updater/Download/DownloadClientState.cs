@@ -1,12 +1,5 @@
-using System;
-
 namespace Valvovio.Mips.Xml.Editor.Updater.Download
 {
-    public interface IDownloadResponse
-    {
-       int Index { get; set; }
-    }
-
     public enum DownloadClientState
     {
         Idle,
