@@ -2656,7 +2656,7 @@ namespace Valvovio.Mips.Xml.Editor
             {
                 var tb = sender as TabControl;
                 var tab_selected = tb.SelectedTab;
-                this.facade.Core.CopyFromIndex = -10;
+                this.facade.Core.CopyFromIndex = (int)Config.Globals.Clipboard.NONE;
 
                 if (tab_selected != null)
                 {
@@ -2721,7 +2721,7 @@ namespace Valvovio.Mips.Xml.Editor
         {
             try
             {
-                int index = int.Parse(bindingNavigatorPositionItem.Text.ToString());
+                int index = int.Parse(bindingNavigatorPositionItem.Text);
                 if (index == 0)
                 {
                     return false;
@@ -3073,50 +3073,50 @@ namespace Valvovio.Mips.Xml.Editor
             this.mnuValidateToolStripMenuItem.Checked = false;
 
             // manage the numeric fields
-            this.numericUpDownArchivingdays.Minimum = 1;
-            this.numericUpDownArchivingdays.Maximum = 365;
-            this.numericUpDownArchivingdays.Value = 30;
+            this.numericUpDownArchivingdays.Minimum = MIN_ARCHIVE_DAYS;
+            this.numericUpDownArchivingdays.Maximum = MAX_ARCHIVE_DAYS;
+            this.numericUpDownArchivingdays.Value = DEFAULT_ARCHIVE_DAYS;
             this.numericUpDownArchivingdays.Increment = 1;
 
-            this.numericUpDownDelaySeconds.Value = 30;
-            this.numericUpDownDelaySeconds.Minimum = 20;
-            this.numericUpDownDelaySeconds.Maximum = 300;
+            this.numericUpDownDelaySeconds.Value = DEFAULT_PROCESSDELAY_SECONDS;
+            this.numericUpDownDelaySeconds.Minimum = MIN_PROCESSDELAY_SECONDS;
+            this.numericUpDownDelaySeconds.Maximum = MAX_PROCESSDELAY_SECONDS;
             this.numericUpDownDelaySeconds.Increment = 10;
 
-            this.numericUpDownFtpIntervalMinutes.Value = 60;
-            this.numericUpDownFtpIntervalMinutes.Minimum = 2;
-            this.numericUpDownFtpIntervalMinutes.Maximum = 300;
+            this.numericUpDownFtpIntervalMinutes.Value = DEFAULT_FTPINTERVAL_MINUTES;
+            this.numericUpDownFtpIntervalMinutes.Minimum = MIN_FTPINTERVAL_MINUTES;
+            this.numericUpDownFtpIntervalMinutes.Maximum = MAX_FTPINTERVAL_MINUTES;
             this.numericUpDownFtpIntervalMinutes.Increment = 2;
 
-            this.numericUpDownQuarantineTimeHours.Value = 1;
-            this.numericUpDownQuarantineTimeHours.Minimum = 0;
-            this.numericUpDownQuarantineTimeHours.Maximum = 24;
+            this.numericUpDownQuarantineTimeHours.Value = DEFAULT_QUARANTINETIME_HOURS;
+            this.numericUpDownQuarantineTimeHours.Minimum = MIN_QUARANTINE_HOURS;
+            this.numericUpDownQuarantineTimeHours.Maximum = MAX_QUARANTINE_HOURS;
             this.numericUpDownQuarantineTimeHours.Increment = 1;
 
-            this.numericUpDownQuarantineTimeMinutes.Value = 1;
-            this.numericUpDownQuarantineTimeMinutes.Minimum = 0;
-            this.numericUpDownQuarantineTimeMinutes.Maximum = 1440;
+            this.numericUpDownQuarantineTimeMinutes.Value = DEFAULT_QUARANTINETIME_MINUTES;
+            this.numericUpDownQuarantineTimeMinutes.Minimum = MIN_QUARANTINE_MINUTES;
+            this.numericUpDownQuarantineTimeMinutes.Maximum = MAX_QUARANTINE_MINUTES;
             this.numericUpDownQuarantineTimeMinutes.Increment = 1;
 
-            this.numericUpDownExportSendMode.Value = 0;
-            this.numericUpDownExportSendMode.Minimum = -1;
-            this.numericUpDownExportSendMode.Maximum = 3;
+            this.numericUpDownExportSendMode.Value = DEFAULT_SENDMODE;
+            this.numericUpDownExportSendMode.Minimum = MIN_SENDMODE;
+            this.numericUpDownExportSendMode.Maximum = MAX_SENDMODE;
             this.numericUpDownExportSendMode.Increment = 1;
 
-            this.numericUpDownFileCollectorSendMode.Value = 0;
-            this.numericUpDownFileCollectorSendMode.Minimum = -1;
-            this.numericUpDownFileCollectorSendMode.Maximum = 3;
+            this.numericUpDownFileCollectorSendMode.Value = DEFAULT_SENDMODE;
+            this.numericUpDownFileCollectorSendMode.Minimum = MIN_SENDMODE;
+            this.numericUpDownFileCollectorSendMode.Maximum = MAX_SENDMODE;
             this.numericUpDownFileCollectorSendMode.Increment = 1;
 
-            this.numericUpDownExportFtpPort.Value = 21;
-            this.numericUpDownExportFtpPort.Minimum = (Decimal)1;
-            this.numericUpDownExportFtpPort.Maximum = 65535;
-            this.numericUpDownExportFtpPort.Increment = (Decimal)1;
+            this.numericUpDownExportFtpPort.Value = DEFAULT_FTP_PORT;
+            this.numericUpDownExportFtpPort.Minimum = MIN_FTP_PORT;
+            this.numericUpDownExportFtpPort.Maximum = MAX_FTP_PORT;
+            this.numericUpDownExportFtpPort.Increment = 1;
 
-            this.numericUpDownImportFtpPort.Value = 21;
-            this.numericUpDownImportFtpPort.Minimum = (Decimal)1;
-            this.numericUpDownImportFtpPort.Maximum = 65535;
-            this.numericUpDownImportFtpPort.Increment = (Decimal)1;
+            this.numericUpDownImportFtpPort.Value = DEFAULT_FTP_PORT;
+            this.numericUpDownImportFtpPort.Minimum = MIN_FTP_PORT;
+            this.numericUpDownImportFtpPort.Maximum = MAX_FTP_PORT;
+            this.numericUpDownImportFtpPort.Increment = 1;
 
         }
 
@@ -3203,24 +3203,24 @@ namespace Valvovio.Mips.Xml.Editor
         {
             try
             {
-                string d = this.facade.Core.GetServiceLogPath(name);
-                string f = this.facade.Core.GetServiceLogFilePath(name);
+                string logFolder = this.facade.Core.GetServiceLogPath(name);
+                string logFile = this.facade.Core.GetServiceLogFilePath(name);
 
-                if (!string.IsNullOrEmpty(d) && !string.IsNullOrEmpty(f))
+                if (!string.IsNullOrEmpty(logFolder) && !string.IsNullOrEmpty(logFile))
                 {
-                    if (Directory.Exists(d) && File.Exists(f))
+                    if (Directory.Exists(logFolder) && File.Exists(logFile))
                     {
                         //sample: explorer/select,c:\windows\notepad.exe
-                        Process.Start("explorer.exe", "/select," + f);
+                        Process.Start("explorer.exe", "/select," + logFile);
                     }
                     else
                     {
-                        Process.Start("explorer.exe", "/select," + d);
+                        Process.Start("explorer.exe", "/select," + logFolder);
                     }
                 }
                 else
                 {
-                    MessageBox.Show(d, Resources.msgfileNotFoundTitle);
+                    MessageBox.Show(logFolder, Resources.msgfileNotFoundTitle);
                 }
             }
             catch (Exception e)
@@ -3322,8 +3322,6 @@ namespace Valvovio.Mips.Xml.Editor
             MipsServiceController msc = sender as MipsServiceController;
             if (msc != null)
             {
-                DateTime Now = DateTime.Now;
-                TimeSpan differ = this.toaDateTime - Now;
                 this.Text = this.FormTitleText_NameAndVersion + " : [" + msc.MipsFormattedName + " : " + msc.ServiceStatus + "]";
             }
         }
@@ -3617,9 +3615,9 @@ namespace Valvovio.Mips.Xml.Editor
         {
             try
             {
-                using (XmlConverter.XmlConverterForm fund = new XmlConverter.XmlConverterForm())
+                using (XmlConverter.XmlConverterForm converterForm = new XmlConverter.XmlConverterForm())
                 {
-                    fund.ShowDialog();
+                    converterForm.ShowDialog();
                 }
             }
             catch (Exception exc)
@@ -3632,9 +3630,9 @@ namespace Valvovio.Mips.Xml.Editor
         {
             try
             {
-                using (SearchLogs.SearchLogfileForm fund = new SearchLogs.SearchLogfileForm(this.appconfig.SearchAllowFiles))
+                using (SearchLogs.SearchLogfileForm searchForm = new SearchLogs.SearchLogfileForm(this.appconfig.SearchAllowFiles))
                 {
-                    fund.ShowDialog();
+                    searchForm.ShowDialog();
                 }
             }
             catch (Exception exc)
@@ -3663,7 +3661,7 @@ namespace Valvovio.Mips.Xml.Editor
                 int found;
                 int titlecount, dircount, filteredcount, urlcount, desccount;
                 int titlecount2, dircount2, filteredcount2, urlcount2, desccount2;
-                int titlecount3, dircount3, attachdircount3, identifiercount3, desccount3;
+                int titlecount3, dircount3, attachdircount3, extensioncount3, desccount3;
                 int titlecount4, dircount4, ftpdircount4, ftp_usercount4, desccount4;
                 int titlecount5, dircount5, targetfoldercount5, filteredcount5, desccount5;
 
@@ -3690,7 +3688,7 @@ namespace Valvovio.Mips.Xml.Editor
                                 if (dircount > 0) { found += dircount; }
                                 filteredcount = fx.FinvoiceIdentifier.ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
                                 if (filteredcount > 0) { found += filteredcount; }
-                                urlcount = fx.ServerUrl.ToString().ToUpper().Split('/').Where(word => word.Contains(search)).Count();
+                                urlcount = fx.ServerUrl.ToUpper().Split('/').Where(word => word.Contains(search)).Count();
                                 if (urlcount > 0) { found += urlcount; }
                                 desccount = fx.Description.ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
                                 if (desccount > 0) { found += desccount; }
@@ -3709,7 +3707,7 @@ namespace Valvovio.Mips.Xml.Editor
                                 if (dircount2 > 0) { found += dircount2; }
                                 filteredcount2 = sct.TransferKey.ToString().ToUpper().Split('-').Where(word => word.Contains(search)).Count();
                                 if (filteredcount2 > 0) { found += filteredcount2; }
-                                urlcount2 = sct.ServerUrl.ToString().ToUpper().Split('/').Where(word => word.Contains(search)).Count();
+                                urlcount2 = sct.ServerUrl.ToUpper().Split('/').Where(word => word.Contains(search)).Count();
                                 if (urlcount2 > 0) { found += urlcount2; }
                                 desccount2 = sct.Description.ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
                                 if (desccount2 > 0) { found += desccount2; }
@@ -3728,8 +3726,8 @@ namespace Valvovio.Mips.Xml.Editor
                                 if (dircount3 > 0) { found += dircount3; }
                                 attachdircount3 = fet.AttachmentsDirectory.ToUpper().Split('\\').Where(word => word.Contains(search)).Count();
                                 if (attachdircount3 > 0) { found += attachdircount3; }
-                                identifiercount3 = fet.FileExtension.ToString().ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
-                                if (identifiercount3 > 0) { found += identifiercount3; }
+                                extensioncount3 = fet.FileExtension.ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
+                                if (extensioncount3 > 0) { found += extensioncount3; }
                                 desccount3 = fet.Description.ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
                                 if (desccount3 > 0) { found += desccount3; }
                                 if (found > 0)
@@ -3747,7 +3745,7 @@ namespace Valvovio.Mips.Xml.Editor
                                 if (dircount4 > 0) { found += dircount4; }
                                 ftpdircount4 = fit.FromFtpFolder.ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
                                 if (ftpdircount4 > 0) { found += ftpdircount4; }
-                                ftp_usercount4 = fit.FtpUser.ToString().ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
+                                ftp_usercount4 = fit.FtpUser.ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
                                 if (ftp_usercount4 > 0) { found += ftp_usercount4; }
                                 desccount4 = fit.Description.ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
                                 if (desccount4 > 0) { found += desccount4; }
@@ -3766,7 +3764,7 @@ namespace Valvovio.Mips.Xml.Editor
                                 if (dircount5 > 0) { found += dircount5; }
                                 targetfoldercount5 = fct.TargetFolder.ToUpper().Split('\\').Where(word => word.Contains(search)).Count();
                                 if (targetfoldercount5 > 0) { found += targetfoldercount5; }
-                                filteredcount5 = fct.FileExtension.ToString().ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
+                                filteredcount5 = fct.FileExtension.ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
                                 if (filteredcount5 > 0) { found += filteredcount5; }
                                 desccount5 = fct.Description.ToUpper().Split(' ').Where(word => word.Contains(search)).Count();
                                 if (desccount5 > 0) { found += desccount5; }

@@ -43,7 +43,7 @@ namespace Valvovio.Mips.Xml.Editor
                 dal.CleanInitServices();
         }
 
-        public Valvovio.Mips.Xml.Editor.Lib.DataLayer Core
+        public DataLayer Core
         {
             get
             {
@@ -548,9 +548,9 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception ex)
             {
-                string ErrorMsgImportSuccess = ex.ToString() + Environment.NewLine + ex.InnerException;
+                string errorMessage = ex.ToString() + Environment.NewLine + ex.InnerException;
 
-                editor.ShowErrorBox( ErrorMsgImportSuccess, Resources.ErrorMsgServiceStartTitle);
+                editor.ShowErrorBox( errorMessage, Resources.ErrorMsgServiceStartTitle);
             }
 
             return false;
@@ -574,9 +574,9 @@ namespace Valvovio.Mips.Xml.Editor
             }
             catch (Exception ex)
             {
-                string ErrorMsgImportSuccess = ex.ToString() + Environment.NewLine + ex.InnerException;
+                string errorMessage = ex.ToString() + Environment.NewLine + ex.InnerException;
 
-                editor.ShowErrorBox( ErrorMsgImportSuccess, Resources.ErrorMsgServiceStopTitle);
+                editor.ShowErrorBox( errorMessage, Resources.ErrorMsgServiceStopTitle);
             }
 
             return false;
@@ -1145,7 +1145,7 @@ namespace Valvovio.Mips.Xml.Editor
             }
 
             //copied done
-            dal.CopyFromIndex = -10;
+            dal.CopyFromIndex = (int)Config.Globals.Clipboard.NONE;
 
         }
 
