@@ -306,7 +306,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater
             {
                 if (listView.SelectedIndices.Count > 0)
                 {
-                    if (listView.SelectedItems[0].SubItems[5].Text.Equals(StatusTypes.Ok.ToString()))
+                    if (listView.SelectedItems[0].SubItems[(int)ListviewIndex.Status].Text.Equals(StatusTypes.Ok.ToString()))
                     {
                         btnDownload.Visible = false;
                         btnCancel.Visible = false;
@@ -351,7 +351,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                             runThisInstaller = true;
                         }
                     }
-                    if (!listView.SelectedItems[0].SubItems[5].Text.Equals(StatusTypes.Ok))
+                    if (!listView.SelectedItems[0].SubItems[(int)ListviewIndex.Status].Text.Equals(StatusTypes.Ok))
                     {
                         var obj = listView.SelectedItems[0].Tag as UpdateInfo;
                         if (obj != null)
@@ -400,7 +400,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater
             {
                 if (listView.SelectedIndices.Count > 0)
                 {
-                    if (listView.SelectedItems[0].SubItems[5].Text.Equals(StatusTypes.Ok.ToString()))
+                    if (listView.SelectedItems[0].SubItems[(int)ListviewIndex.Status].Text.Equals(StatusTypes.Ok.ToString()))
                     {
                         var obj = listView.SelectedItems[0].Tag as UpdateInfo;
                         if (obj != null)
@@ -505,7 +505,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                 }
                 else
                 {
-                    percentComplete = (double)e.ProcessedBytes / (double)e.TotalBytes * 100d;
+                    percentComplete = (double)e.ProcessedBytes / e.TotalBytes * 100d;
                 }
                 // a repeated state is shown once, except that while receiving the status follows each whole percent
                 if (e.State == previousState && (e.State != DownloadClientState.Receiving || (int)percentComplete == previousPercent))
@@ -594,18 +594,18 @@ namespace Valvovio.Mips.Xml.Editor.Updater
 
             if (percent < 0)
             {
-                listView.Items[index].SubItems[5].Text = statusText;
-                listView.Items[index].SubItems[6].Text = durationText;
+                listView.Items[index].SubItems[(int)ListviewIndex.Status].Text = statusText;
+                listView.Items[index].SubItems[(int)ListviewIndex.Duration].Text = durationText;
             }
             else if (percent == 100)
             {
-                listView.Items[index].SubItems[5].Text = statusText;
-                listView.Items[index].SubItems[6].Text = durationText;
+                listView.Items[index].SubItems[(int)ListviewIndex.Status].Text = statusText;
+                listView.Items[index].SubItems[(int)ListviewIndex.Duration].Text = durationText;
             }
             else
             {
-                listView.Items[index].SubItems[5].Text = percent.ToString("N2") + "%";
-                listView.Items[index].SubItems[6].Text = durationText;
+                listView.Items[index].SubItems[(int)ListviewIndex.Status].Text = percent.ToString("N2") + "%";
+                listView.Items[index].SubItems[(int)ListviewIndex.Duration].Text = durationText;
             }
         }
         private void UpdateProgressBar(Int32 percentDone)
@@ -817,37 +817,37 @@ namespace Valvovio.Mips.Xml.Editor.Updater
                     switch (manifestInfo.SoftwareName)
                     {
                         case Globals.ServiceName.MIPS:
-                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.MIPS))
+                            if (ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.MIPS))
                             {
-                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.MIPS);
+                                installedPath = ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.MIPS);
                                 installedVersion = FolderUtility.GetApplicationVersionFromExePath(installedPath);
                             }
                             break;
                         case Globals.ServiceName.MIPS2:
-                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.MIPS2))
+                            if (ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.MIPS2))
                             {
-                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.MIPS2);
+                                installedPath = ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.MIPS2);
                                 installedVersion = FolderUtility.GetApplicationVersionFromExePath(installedPath);
                             }
                             break;
                         case Globals.ServiceName.VALVOVIOFTPEXPORT:
-                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.VALVOVIOFTPEXPORT))
+                            if (ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.VALVOVIOFTPEXPORT))
                             {
-                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.VALVOVIOFTPEXPORT);
+                                installedPath = ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.VALVOVIOFTPEXPORT);
                                 installedVersion = FolderUtility.GetApplicationVersionFromExePath(installedPath);
                             }
                             break;
                         case Globals.ServiceName.VALVOVIOFTPIMPORT:
-                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.VALVOVIOFTPIMPORT))
+                            if (ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.VALVOVIOFTPIMPORT))
                             {
-                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.VALVOVIOFTPIMPORT);
+                                installedPath = ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.VALVOVIOFTPIMPORT);
                                 installedVersion = FolderUtility.GetApplicationVersionFromExePath(installedPath);
                             }
                             break;
                         case Globals.ServiceName.VALVOVIOFILECOLLECTOR:
-                            if (Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.VALVOVIOFILECOLLECTOR))
+                            if (ServicesUtility.IsInstalledWindowsService(Globals.ServiceName.VALVOVIOFILECOLLECTOR))
                             {
-                                installedPath = Valvovio.Mips.Xml.Editor.Lib.ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.VALVOVIOFILECOLLECTOR);
+                                installedPath = ServicesUtility.getServiceExeInstallPath(Globals.ServiceName.VALVOVIOFILECOLLECTOR);
                                 installedVersion = FolderUtility.GetApplicationVersionFromExePath(installedPath);
                             }
                             break;

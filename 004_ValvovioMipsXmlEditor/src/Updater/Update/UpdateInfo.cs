@@ -40,8 +40,7 @@ namespace Valvovio.Mips.Xml.Editor.Updater.Update
             {
                 try
                 {
-                    Version v = new Version(value);
-                    LatestVersion = v;
+                    LatestVersion = new Version(value);
                 }
                 catch { LatestVersion = new Version(); }
             }
