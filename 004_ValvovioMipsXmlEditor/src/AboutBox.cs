@@ -86,8 +86,7 @@ namespace Valvovio.Mips.Xml.Editor
 
         public string AddReferencedAssemblies() 
         {
-            string assysStr = string.Empty;
-            assysStr = "References assemblies and versions:" + Environment.NewLine;
+            string assysStr = "References assemblies and versions:" + Environment.NewLine;
             foreach (AssemblyName item in Application.ReferencedAssemblies())
 	        {
 		        assysStr += item.ToString() + Environment.NewLine;

@@ -77,8 +77,7 @@ namespace Valvovio.Mips.Xml.Editor.SearchLogs
             {
                 string cleanedKey = this.CleanNonAlphabets(searchword);
 
-                var result = cleanedKey.Length > 0 && System.Text.RegularExpressions.Regex.Match(text, cleanedKey, System.Text.RegularExpressions.RegexOptions.IgnoreCase).Success;
-                return result;
+                return cleanedKey.Length > 0 && System.Text.RegularExpressions.Regex.Match(text, cleanedKey, System.Text.RegularExpressions.RegexOptions.IgnoreCase).Success;
             }
             catch (Exception)
             {

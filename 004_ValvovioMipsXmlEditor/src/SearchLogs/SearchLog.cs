@@ -91,7 +91,7 @@ namespace Valvovio.Mips.Xml.Editor.SearchLogs
             {
                 if (currentline.Length > 0)
                 {
-                    this.currentRow = new Valvovio.Mips.Xml.Editor.SearchLogs.LogRow(++this.linesCount, currentline);
+                    this.currentRow = new LogRow(++this.linesCount, currentline);
                 }
                 else
                 {

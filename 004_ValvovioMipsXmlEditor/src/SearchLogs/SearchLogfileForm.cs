@@ -57,9 +57,9 @@ namespace Valvovio.Mips.Xml.Editor.SearchLogs
                 {
                     toolStripStatusLabelDirectory.Text = selectedDirectory;
                 }
-            }catch(Exception sg)
+            }catch(Exception ex)
             {
-                MessageBox.Show(sg.ToString(), Resources.ErrorMsgTitle);
+                MessageBox.Show(ex.ToString(), Resources.ErrorMsgTitle);
             }
         }
 
@@ -208,9 +208,7 @@ namespace Valvovio.Mips.Xml.Editor.SearchLogs
                 {
                     if (!string.IsNullOrEmpty(cb.SelectedItem.ToString()))
                     {
-                        string selectedItem = cb.SelectedItem.ToString();
-
-                        this.selectedFilterExtension = selectedItem;
+                        this.selectedFilterExtension = cb.SelectedItem.ToString();
                     }
                 }
             }
