@@ -21,12 +21,12 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
         /// <summary>
         /// Log file stream opened by Init and closed on dispose; the listener below writes into it.
         /// </summary>
-        private Stream logfilename;
+        private Stream logfile;
         /// <summary>
         /// Trace listener on that stream; while this object lives it is the only registered
         /// listener.
         /// </summary>
-        private TextWriterTraceListener input;
+        private TextWriterTraceListener listener;
         /// <summary>
         /// Rebuilt by each startingFrom method and read by Savefile, so a conversion method must
         /// run before Savefile.
@@ -48,10 +48,10 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
             Trace.Listeners.Clear();
             // File.Create truncates an existing log, so each converter starts the log anew; an
             // empty or invalid path throws here, out of the constructor.
-            this.logfilename = File.Create(logfilename);
-            input = new TextWriterTraceListener(this.logfilename);
-            input.Name = "XmlConverter";
-            Trace.Listeners.Add(input);
+            this.logfile = File.Create(logfilename);
+            listener = new TextWriterTraceListener(this.logfile);
+            listener.Name = "XmlConverter";
+            Trace.Listeners.Add(listener);
             // AutoFlush writes each trace line to the file at once, so the log holds everything
             // traced so far even before dispose.
             Trace.AutoFlush = true;
@@ -123,7 +123,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                         // "1.7", uses the Original reader.
                         if (useThisVersion.ToString().Equals("1.7.0"))
                         {
-                            global::Valvovio.Mips.Xml.Editor.XmlConverter.Standard.MipsIni ini = global::Valvovio.Mips.Xml.Editor.XmlConverter.Standard.MipsIni.OpenIniFilePath(filename);
+                            Standard.MipsIni ini = Standard.MipsIni.OpenIniFilePath(filename);
                             Trace.TraceInformation("File used is : '" + filename + "' in 'Standard' -version : " + useThisVersion.ToString());
                             startingFrom170ToXml(ini);
                             // Savefile must follow the conversion because it writes the xmlFile
@@ -134,7 +134,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                         }
                         else
                         {
-                            global::Valvovio.Mips.Xml.Editor.XmlConverter.Original.MipsIni ini = global::Valvovio.Mips.Xml.Editor.XmlConverter.Original.MipsIni.OpenIniFilePath(filename);
+                            Original.MipsIni ini = Original.MipsIni.OpenIniFilePath(filename);
                             Trace.TraceInformation("File used is : '" + filename + "' in 'Original' -version : " + useThisVersion.ToString());
                             startingFrom160ToXml(ini);
                             savefilename = Savefile(filename);
@@ -242,7 +242,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
         /// Converts a standardini file to a xml file. Doesnt use the defaults.
         /// </summary>
         /// <param name="ini"></param>
-        private void startingFrom170ToXml(global::Valvovio.Mips.Xml.Editor.XmlConverter.Standard.MipsIni ini)
+        private void startingFrom170ToXml(Standard.MipsIni ini)
         {
             try
             {
@@ -252,7 +252,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
 
                 //Add email settings
                 EmailSettings xmlsettings = new EmailSettings();
-                global::Valvovio.Mips.Xml.Editor.XmlConverter.Standard.EmailSettings settings = ini.EmailConfig;
+                Standard.EmailSettings settings = ini.EmailConfig;
                 xmlsettings.Enabled = settings.Enabled;
                 xmlsettings.Sender = settings.Sender;
                 xmlsettings.SmtpServer = settings.SmtpServer;
@@ -263,16 +263,16 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
 
                 //Set Transfers: DigitalInvoice
                 int statisticsTotal = ini.RalnolixTransfers.Count;
-                int statisticsFromDisk = 0;
+                int statisticsXmlFromDisk = 0;
                 // RalnolixTransfers holds mixed transfer types, and each pass picks one type with as
                 // and skips the rest. So in the XML all XML transfers come before the PDF ones,
                 // whatever their order in the INI.
                 foreach (var item in ini.RalnolixTransfers)
                 {
-                    var fromdisk = item as global::Valvovio.Mips.Xml.Editor.XmlConverter.Standard.XmlFromDiskTransfer;
+                    var fromdisk = item as Standard.XmlFromDiskTransfer;
                     if (fromdisk != null)
                     {
-                        statisticsFromDisk++;
+                        statisticsXmlFromDisk++;
                         Trace.TraceInformation(fromdisk.Title);
                         FinvoiceXmlTransfer transfer = new FinvoiceXmlTransfer();
                         // Every string goes through removeExample, so placeholder values reach the
@@ -291,13 +291,13 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                 }
 
                 //Set Transfers: ScannedPdf
-                int statisticsXmlFromDisk = 0;
+                int statisticsPdfFromDisk = 0;
                 foreach (var item in ini.RalnolixTransfers)
                 {
-                    var fromdisk = item as global::Valvovio.Mips.Xml.Editor.XmlConverter.Standard.PdfFromDiskTransfer;
+                    var fromdisk = item as Standard.PdfFromDiskTransfer;
                     if (fromdisk != null)
                     {
-                        statisticsXmlFromDisk++;
+                        statisticsPdfFromDisk++;
                         Trace.TraceInformation(fromdisk.Title);
                         ScannedPdfTransfer transfer = new ScannedPdfTransfer();
                         transfer.Directory = removeExample(fromdisk.Directory);
@@ -315,7 +315,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                 // File collectors come from their own list, which only the 1.7 reader provides.
                 foreach (var item in ini.FileCollectorTransfers)
                 {
-                    var fromdisk = item as global::Valvovio.Mips.Xml.Editor.XmlConverter.Standard.FileCollectorTransfer;
+                    var fromdisk = item as Standard.FileCollectorTransfer;
                     if (fromdisk != null)
                     {
                         statisticsFileCollectorsFromDisk++;
@@ -333,7 +333,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                         transfer.Password = removeExample(fromdisk.Password);
                         // The double cast goes through the enums' numeric values, so both
                         // SendModeType enums must keep the same underlying number for each mode.
-                        transfer.SendMode = (SendModeType)(global::Valvovio.Mips.Xml.Editor.XmlConverter.Standard.SendModeType)fromdisk.SendMode;
+                        transfer.SendMode = (SendModeType)(Standard.SendModeType)fromdisk.SendMode;
                         transfer.TargetFolder = removeExample(fromdisk.TargetFolder);
                         transfer.Title = removeExample(fromdisk.Title);
                         transfer.UseMapping = fromdisk.UseMapping;
@@ -344,8 +344,8 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
 
                 // Total counts RalnolixTransfers alone, so Xml plus pdf equals Total only when every
                 // Ralnolix transfer matched one of the two types; file collectors are counted apart.
-                Trace.TraceInformation("Statistics Xml=" + statisticsFromDisk +
-                                        " pdf=" + statisticsXmlFromDisk +
+                Trace.TraceInformation("Statistics Xml=" + statisticsXmlFromDisk +
+                                        " pdf=" + statisticsPdfFromDisk +
                                         " filecollector=" + statisticsFileCollectorsFromDisk +
                                         " Total=" + statisticsTotal);
             }
@@ -361,7 +361,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
         /// Converts a ini to a xml file. Doesnt use the defaults.
         /// </summary>
         /// <param name="ini"></param>
-        private void startingFrom160ToXml(global::Valvovio.Mips.Xml.Editor.XmlConverter.Original.MipsIni ini)
+        private void startingFrom160ToXml(Original.MipsIni ini)
         {
             try
             {
@@ -369,7 +369,7 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
 
                 //Add email settings
                 EmailSettings xmlsettings = new EmailSettings();
-                global::Valvovio.Mips.Xml.Editor.XmlConverter.Original.EmailSettings settings = ini.EmailConfig;
+                Original.EmailSettings settings = ini.EmailConfig;
                 xmlsettings.Enabled = settings.Enabled;
                 xmlsettings.Sender = settings.Sender;
                 xmlsettings.SmtpServer = settings.SmtpServer;
@@ -380,15 +380,15 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
 
                 //Set Transfers: DigitalInvoice
                 int statisticsTotal = ini.RalnolixTransfers.Count;
-                int statisticsFromDisk = 0;
                 int statisticsXmlFromDisk = 0;
+                int statisticsPdfFromDisk = 0;
 
                 foreach (var item in ini.RalnolixTransfers)
                 {
-                    var fromdisk = item as global::Valvovio.Mips.Xml.Editor.XmlConverter.Original.XmlFromDiskTransfer;
+                    var fromdisk = item as Original.XmlFromDiskTransfer;
                     if (fromdisk != null)
                     {
-                        statisticsFromDisk++;
+                        statisticsXmlFromDisk++;
                         Trace.TraceInformation(fromdisk.Title);
                         FinvoiceXmlTransfer transfer = new FinvoiceXmlTransfer();
                         transfer.Directory = fromdisk.Directory;
@@ -409,10 +409,10 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                 //Set Transfers: ScannedPdf
                 foreach (var item in ini.RalnolixTransfers)
                 {
-                    var fromdisk = item as global::Valvovio.Mips.Xml.Editor.XmlConverter.Original.PdfFromDiskTransfer;
+                    var fromdisk = item as Original.PdfFromDiskTransfer;
                     if (fromdisk != null)
                     {
-                        statisticsXmlFromDisk++;
+                        statisticsPdfFromDisk++;
                         Trace.TraceInformation(fromdisk.Title);
                         // A PDF source that requires metadata becomes a Finvoice XML transfer with
                         // RequirePdf true and no Finvoice identifier, with its district info and
@@ -446,8 +446,8 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
 
                 //Ini 1.6 Does not have FileCollectorTransfers.
 
-                Trace.TraceInformation("Statistics Xml=" + statisticsFromDisk +
-                                       " pdf="  + statisticsXmlFromDisk +
+                Trace.TraceInformation("Statistics Xml=" + statisticsXmlFromDisk +
+                                       " pdf="  + statisticsPdfFromDisk +
                                        " Total=" + statisticsTotal);
             }
             catch (Exception)
@@ -487,14 +487,14 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                     // Clearing the global listeners leaves tracing with no outputs until another
                     // Convert is created, which is why the trace calls check the listener count.
                     Trace.Listeners.Clear();
-                    if (logfilename != null)
+                    if (logfile != null)
                     {
-                        logfilename.Dispose();
+                        logfile.Dispose();
                     }
                 }
-                if (input != null)
+                if (listener != null)
                 {
-                    input.Dispose();
+                    listener.Dispose();
                 }
                 this.xmlFile = null;
             }

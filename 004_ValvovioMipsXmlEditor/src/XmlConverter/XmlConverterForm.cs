@@ -98,10 +98,10 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                         // The using block disposes the converter, which clears the global Trace
                         // listeners and closes the log file before the next conversion opens it
                         // again.
-                        using (global::Valvovio.Mips.Xml.Editor.XmlConverter.Convert coverter = new global::Valvovio.Mips.Xml.Editor.XmlConverter.Convert(toolStripStatusLabelLogPath.Text))
+                        using (Convert converter = new Convert(toolStripStatusLabelLogPath.Text))
                         {
                             string newFilename = string.Empty;
-                            if (coverter.From(txtpath.Text, null, out newFilename))
+                            if (converter.From(txtpath.Text, null, out newFilename))
                             {
                                 txtpath.Text = newFilename;
                             }
@@ -113,13 +113,13 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
                     // The combo texts parse directly, so "1.7.0" becomes Version 1.7.0, which
                     // Convert.From compares by its string form.
                     Version version = new Version(selectedItem);
-                    using (global::Valvovio.Mips.Xml.Editor.XmlConverter.Convert coverter = new global::Valvovio.Mips.Xml.Editor.XmlConverter.Convert(toolStripStatusLabelLogPath.Text))
+                    using (Convert converter = new Convert(toolStripStatusLabelLogPath.Text))
                     {
                         string newFilename = string.Empty;
 
                         // From logs its own errors and returns false instead of throwing, so the
                         // path only changes when a file was written.
-                        if (coverter.From(txtpath.Text, version, out newFilename))
+                        if (converter.From(txtpath.Text, version, out newFilename))
                         {
                             txtpath.Text = newFilename;
                         }
