@@ -227,14 +227,7 @@ namespace Valvovio.Net.Ftp
             _mainSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             _unread = string.Empty;
 
-            // A literal address is used as given; otherwise the name is resolved by DNS and the
-            // first IPv4 address in the list is taken, as the sockets are IPv4.
-            if (!IPAddress.TryParse(_server, out IPAddress ip))
-            {
-                ip = Array.Find(Dns.GetHostEntry(_server).AddressList, address => address.AddressFamily == AddressFamily.InterNetwork);
-            }
-
-            _mainIPEndPoint = new IPEndPoint(ip, _port);
+            _mainIPEndPoint = new IPEndPoint(this.ServerAddress(), _port);
 
             // Only the receive timeout is set, so each Receive in ReadResponse waits at most
             // _timeout milliseconds (10000 by default) before the socket throws.
@@ -332,6 +325,21 @@ namespace Valvovio.Net.Ftp
         }
 
         /// <summary>
+        /// The address of the server for the control and data sockets: a literal address is used
+        /// as given; otherwise the name is resolved by DNS and the first IPv4 address in the list
+        /// is taken, as the sockets are IPv4.
+        /// </summary>
+        private IPAddress ServerAddress()
+        {
+            if (!IPAddress.TryParse(_server, out IPAddress ip))
+            {
+                ip = Array.Find(Dns.GetHostEntry(_server).AddressList, address => address.AddressFamily == AddressFamily.InterNetwork);
+            }
+
+            return ip;
+        }
+
+        /// <summary>
         /// Parses the system type from the response of the remote host
         /// </summary>
         private static FtpSystemType ParseSystemType(string unparsedSystemType)
@@ -410,14 +418,7 @@ namespace Valvovio.Net.Ftp
                 // Activially connect the data socket to the remote host
                 _dataSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
-                IPAddress dataIP = null;
-
-                if (!IPAddress.TryParse(_server, out dataIP))
-                {
-                    dataIP = Array.Find(Dns.GetHostEntry(_server).AddressList, address => address.AddressFamily == AddressFamily.InterNetwork);
-                }
-
-                _dataIPEndPoint = new IPEndPoint(dataIP, dataPort);
+                _dataIPEndPoint = new IPEndPoint(this.ServerAddress(), dataPort);
                 _dataSocket.Connect(_dataIPEndPoint);
             }
             catch (SocketException ex)
