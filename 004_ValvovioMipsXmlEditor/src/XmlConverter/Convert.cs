@@ -244,117 +244,108 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
         /// <param name="ini"></param>
         private void startingFrom170ToXml(Standard.MipsIni ini)
         {
-            try
+            // A new document on each call, so repeated conversions on one Convert object never
+            // mix transfers.
+            xmlFile = new MipsXml();
+
+            //Add email settings
+            EmailSettings xmlsettings = new EmailSettings();
+            Standard.EmailSettings settings = ini.EmailConfig;
+            xmlsettings.Enabled = settings.Enabled;
+            xmlsettings.Sender = settings.Sender;
+            xmlsettings.SmtpServer = settings.SmtpServer;
+            // Ignore receivers
+            xmlsettings.Subject = settings.Subject;
+
+            xmlFile.EmailSettings = xmlsettings;
+
+            //Set Transfers: DigitalInvoice
+            int statisticsTotal = ini.RalnolixTransfers.Count;
+            int statisticsXmlFromDisk = 0;
+            // RalnolixTransfers holds mixed transfer types, and each pass picks one type with as
+            // and skips the rest. So in the XML all XML transfers come before the PDF ones,
+            // whatever their order in the INI.
+            foreach (var item in ini.RalnolixTransfers)
             {
-                // A new document on each call, so repeated conversions on one Convert object never
-                // mix transfers.
-                xmlFile = new MipsXml();
-
-                //Add email settings
-                EmailSettings xmlsettings = new EmailSettings();
-                Standard.EmailSettings settings = ini.EmailConfig;
-                xmlsettings.Enabled = settings.Enabled;
-                xmlsettings.Sender = settings.Sender;
-                xmlsettings.SmtpServer = settings.SmtpServer;
-                // Ignore receivers
-                xmlsettings.Subject = settings.Subject;
-
-                xmlFile.EmailSettings = xmlsettings;
-
-                //Set Transfers: DigitalInvoice
-                int statisticsTotal = ini.RalnolixTransfers.Count;
-                int statisticsXmlFromDisk = 0;
-                // RalnolixTransfers holds mixed transfer types, and each pass picks one type with as
-                // and skips the rest. So in the XML all XML transfers come before the PDF ones,
-                // whatever their order in the INI.
-                foreach (var item in ini.RalnolixTransfers)
+                var fromdisk = item as Standard.XmlFromDiskTransfer;
+                if (fromdisk != null)
                 {
-                    var fromdisk = item as Standard.XmlFromDiskTransfer;
-                    if (fromdisk != null)
-                    {
-                        statisticsXmlFromDisk++;
-                        Trace.TraceInformation(fromdisk.Title);
-                        FinvoiceXmlTransfer transfer = new FinvoiceXmlTransfer();
-                        // Every string goes through removeExample, so placeholder values reach the
-                        // XML as nulls.
-                        transfer.Directory = removeExample(fromdisk.Directory);
-                        transfer.Enabled = fromdisk.Enabled;
-                        // A null RalnolixUrl throws at ToString. The catch at the end then stops the
-                        // conversion at this transfer, and xmlFile keeps what was added so far.
-                        transfer.ServerUrl = removeExample(fromdisk.RalnolixUrl.ToString());
-                        transfer.FinvoiceIdentifier = removeExample(fromdisk.FinvoiceIdentifier);
-                        transfer.Title = removeExample(fromdisk.Title);
-                        transfer.Description = null;
-                        transfer.RequirePdf = fromdisk.RequirePdf;
-                        xmlFile.Add(transfer);
-                    }
+                    statisticsXmlFromDisk++;
+                    Trace.TraceInformation(fromdisk.Title);
+                    FinvoiceXmlTransfer transfer = new FinvoiceXmlTransfer();
+                    // Every string goes through removeExample, so placeholder values reach the
+                    // XML as nulls.
+                    transfer.Directory = removeExample(fromdisk.Directory);
+                    transfer.Enabled = fromdisk.Enabled;
+                    // A null RalnolixUrl throws at ToString, which ends the conversion in From
+                    // with no file written.
+                    transfer.ServerUrl = removeExample(fromdisk.RalnolixUrl.ToString());
+                    transfer.FinvoiceIdentifier = removeExample(fromdisk.FinvoiceIdentifier);
+                    transfer.Title = removeExample(fromdisk.Title);
+                    transfer.Description = null;
+                    transfer.RequirePdf = fromdisk.RequirePdf;
+                    xmlFile.Add(transfer);
                 }
-
-                //Set Transfers: ScannedPdf
-                int statisticsPdfFromDisk = 0;
-                foreach (var item in ini.RalnolixTransfers)
-                {
-                    var fromdisk = item as Standard.PdfFromDiskTransfer;
-                    if (fromdisk != null)
-                    {
-                        statisticsPdfFromDisk++;
-                        Trace.TraceInformation(fromdisk.Title);
-                        ScannedPdfTransfer transfer = new ScannedPdfTransfer();
-                        transfer.Directory = removeExample(fromdisk.Directory);
-                        transfer.DistrictInfo = removeExample(fromdisk.DistrictInfo);
-                        transfer.Enabled = fromdisk.Enabled;
-                        transfer.ServerUrl = removeExample(fromdisk.RalnolixUrl.ToString());
-                        transfer.Title = removeExample(fromdisk.Title);
-                        transfer.TransferKey = fromdisk.TransferKey;
-                        xmlFile.Add(transfer);
-                    }
-                }
-
-                //Set Transfers: FileCollectorTransfers
-                int statisticsFileCollectorsFromDisk = 0;
-                // File collectors come from their own list, which only the 1.7 reader provides.
-                foreach (var item in ini.FileCollectorTransfers)
-                {
-                    var fromdisk = item as Standard.FileCollectorTransfer;
-                    if (fromdisk != null)
-                    {
-                        statisticsFileCollectorsFromDisk++;
-                        Trace.TraceInformation(fromdisk.Title);
-                        FileCollectorTransfer transfer = new FileCollectorTransfer();
-
-                        transfer.AttachmentsDirectory = removeExample(fromdisk.AttachmentsDirectory);
-                        transfer.Description = null;
-                        transfer.Directory = removeExample(fromdisk.Directory);
-                        transfer.DomainUser = removeExample(fromdisk.DomainUser);
-                        transfer.Driveletter = fromdisk.Driveletter;
-                        transfer.Enabled = fromdisk.Enabled;
-                        transfer.FileExtension = removeExample(fromdisk.FileExtension);
-                        transfer.LogDirectory = removeExample(fromdisk.LogDirectory);
-                        transfer.Password = removeExample(fromdisk.Password);
-                        // The double cast goes through the enums' numeric values, so both
-                        // SendModeType enums must keep the same underlying number for each mode.
-                        transfer.SendMode = (SendModeType)(Standard.SendModeType)fromdisk.SendMode;
-                        transfer.TargetFolder = removeExample(fromdisk.TargetFolder);
-                        transfer.Title = removeExample(fromdisk.Title);
-                        transfer.UseMapping = fromdisk.UseMapping;
-                        xmlFile.Add(transfer);
-                    }
-                }
-
-
-                // Total counts RalnolixTransfers alone, so Xml plus pdf equals Total only when every
-                // Ralnolix transfer matched one of the two types; file collectors are counted apart.
-                Trace.TraceInformation("Statistics Xml=" + statisticsXmlFromDisk +
-                                        " pdf=" + statisticsPdfFromDisk +
-                                        " filecollector=" + statisticsFileCollectorsFromDisk +
-                                        " Total=" + statisticsTotal);
-            }
-            catch (Exception)
-            {
-                // From traces the exception and returns false, saving nothing.
-                throw;
             }
 
+            //Set Transfers: ScannedPdf
+            int statisticsPdfFromDisk = 0;
+            foreach (var item in ini.RalnolixTransfers)
+            {
+                var fromdisk = item as Standard.PdfFromDiskTransfer;
+                if (fromdisk != null)
+                {
+                    statisticsPdfFromDisk++;
+                    Trace.TraceInformation(fromdisk.Title);
+                    ScannedPdfTransfer transfer = new ScannedPdfTransfer();
+                    transfer.Directory = removeExample(fromdisk.Directory);
+                    transfer.DistrictInfo = removeExample(fromdisk.DistrictInfo);
+                    transfer.Enabled = fromdisk.Enabled;
+                    transfer.ServerUrl = removeExample(fromdisk.RalnolixUrl.ToString());
+                    transfer.Title = removeExample(fromdisk.Title);
+                    transfer.TransferKey = fromdisk.TransferKey;
+                    xmlFile.Add(transfer);
+                }
+            }
+
+            //Set Transfers: FileCollectorTransfers
+            int statisticsFileCollectorsFromDisk = 0;
+            // File collectors come from their own list, which only the 1.7 reader provides.
+            foreach (var item in ini.FileCollectorTransfers)
+            {
+                var fromdisk = item as Standard.FileCollectorTransfer;
+                if (fromdisk != null)
+                {
+                    statisticsFileCollectorsFromDisk++;
+                    Trace.TraceInformation(fromdisk.Title);
+                    FileCollectorTransfer transfer = new FileCollectorTransfer();
+
+                    transfer.AttachmentsDirectory = removeExample(fromdisk.AttachmentsDirectory);
+                    transfer.Description = null;
+                    transfer.Directory = removeExample(fromdisk.Directory);
+                    transfer.DomainUser = removeExample(fromdisk.DomainUser);
+                    transfer.Driveletter = fromdisk.Driveletter;
+                    transfer.Enabled = fromdisk.Enabled;
+                    transfer.FileExtension = removeExample(fromdisk.FileExtension);
+                    transfer.LogDirectory = removeExample(fromdisk.LogDirectory);
+                    transfer.Password = removeExample(fromdisk.Password);
+                    // The double cast goes through the enums' numeric values, so both
+                    // SendModeType enums must keep the same underlying number for each mode.
+                    transfer.SendMode = (SendModeType)(Standard.SendModeType)fromdisk.SendMode;
+                    transfer.TargetFolder = removeExample(fromdisk.TargetFolder);
+                    transfer.Title = removeExample(fromdisk.Title);
+                    transfer.UseMapping = fromdisk.UseMapping;
+                    xmlFile.Add(transfer);
+                }
+            }
+
+
+            // Total counts RalnolixTransfers alone, so Xml plus pdf equals Total only when every
+            // Ralnolix transfer matched one of the two types; file collectors are counted apart.
+            Trace.TraceInformation("Statistics Xml=" + statisticsXmlFromDisk +
+                                    " pdf=" + statisticsPdfFromDisk +
+                                    " filecollector=" + statisticsFileCollectorsFromDisk +
+                                    " Total=" + statisticsTotal);
         }
 
         /// <summary>
@@ -363,98 +354,90 @@ namespace Valvovio.Mips.Xml.Editor.XmlConverter
         /// <param name="ini"></param>
         private void startingFrom160ToXml(Original.MipsIni ini)
         {
-            try
+            xmlFile = new MipsXml();
+
+            //Add email settings
+            EmailSettings xmlsettings = new EmailSettings();
+            Original.EmailSettings settings = ini.EmailConfig;
+            xmlsettings.Enabled = settings.Enabled;
+            xmlsettings.Sender = settings.Sender;
+            xmlsettings.SmtpServer = settings.SmtpServer;
+            // Ignore receivers for version 1.6
+            xmlsettings.Subject = settings.Subject;
+
+            xmlFile.EmailSettings = xmlsettings;
+
+            //Set Transfers: DigitalInvoice
+            int statisticsTotal = ini.RalnolixTransfers.Count;
+            int statisticsXmlFromDisk = 0;
+            int statisticsPdfFromDisk = 0;
+
+            foreach (var item in ini.RalnolixTransfers)
             {
-                xmlFile = new MipsXml();
-
-                //Add email settings
-                EmailSettings xmlsettings = new EmailSettings();
-                Original.EmailSettings settings = ini.EmailConfig;
-                xmlsettings.Enabled = settings.Enabled;
-                xmlsettings.Sender = settings.Sender;
-                xmlsettings.SmtpServer = settings.SmtpServer;
-                // Ignore receivers for version 1.6
-                xmlsettings.Subject = settings.Subject;
-
-                xmlFile.EmailSettings = xmlsettings;
-
-                //Set Transfers: DigitalInvoice
-                int statisticsTotal = ini.RalnolixTransfers.Count;
-                int statisticsXmlFromDisk = 0;
-                int statisticsPdfFromDisk = 0;
-
-                foreach (var item in ini.RalnolixTransfers)
+                var fromdisk = item as Original.XmlFromDiskTransfer;
+                if (fromdisk != null)
                 {
-                    var fromdisk = item as Original.XmlFromDiskTransfer;
-                    if (fromdisk != null)
+                    statisticsXmlFromDisk++;
+                    Trace.TraceInformation(fromdisk.Title);
+                    FinvoiceXmlTransfer transfer = new FinvoiceXmlTransfer();
+                    transfer.Directory = fromdisk.Directory;
+                    // The 1.6 district info is kept only as text in Description, as in "Copyof
+                    // districtinfo: " followed by the value.
+                    transfer.Description = "Copyof districtinfo: " + fromdisk.DistrictInfo;
+                    transfer.Enabled = fromdisk.Enabled;
+                    transfer.ServerUrl = fromdisk.RalnolixUrl.ToString();
+                    transfer.FinvoiceIdentifier = fromdisk.FinvoiceIdentifier;
+                    transfer.Title = fromdisk.Title;
+                    // XML-source transfers always get RequirePdf false; the only RequirePdf
+                    // true transfers come from PDF sources with RequireMetadata set, below.
+                    transfer.RequirePdf = false;
+                    xmlFile.Add(transfer);
+                }
+            }
+
+            //Set Transfers: ScannedPdf
+            foreach (var item in ini.RalnolixTransfers)
+            {
+                var fromdisk = item as Original.PdfFromDiskTransfer;
+                if (fromdisk != null)
+                {
+                    statisticsPdfFromDisk++;
+                    Trace.TraceInformation(fromdisk.Title);
+                    // A PDF source that requires metadata becomes a Finvoice XML transfer with
+                    // RequirePdf true and no Finvoice identifier, with its district info and
+                    // key kept in Description. Otherwise it maps field for field to a
+                    // ScannedPdfTransfer.
+                    if (fromdisk.RequireMetadata)
                     {
-                        statisticsXmlFromDisk++;
-                        Trace.TraceInformation(fromdisk.Title);
                         FinvoiceXmlTransfer transfer = new FinvoiceXmlTransfer();
                         transfer.Directory = fromdisk.Directory;
-                        // The 1.6 district info is kept only as text in Description, as in "Copyof
-                        // districtinfo: " followed by the value.
-                        transfer.Description = "Copyof districtinfo: " + fromdisk.DistrictInfo;
+                        transfer.Description = "Converted from [PdfFromDisk]. Districtinfo="+fromdisk.DistrictInfo +" key="+fromdisk.TransferKey.ToString();
                         transfer.Enabled = fromdisk.Enabled;
                         transfer.ServerUrl = fromdisk.RalnolixUrl.ToString();
-                        transfer.FinvoiceIdentifier = fromdisk.FinvoiceIdentifier;
                         transfer.Title = fromdisk.Title;
-                        // XML-source transfers always get RequirePdf false; the only RequirePdf
-                        // true transfers come from PDF sources with RequireMetadata set, below.
-                        transfer.RequirePdf = false;
+                        transfer.RequirePdf = true;
+                        transfer.FinvoiceIdentifier = null;
+                        xmlFile.Add(transfer);
+                    }
+                    else
+                    {
+                        ScannedPdfTransfer transfer = new ScannedPdfTransfer();
+                        transfer.Directory = fromdisk.Directory;
+                        transfer.DistrictInfo = fromdisk.DistrictInfo;
+                        transfer.Enabled = fromdisk.Enabled;
+                        transfer.ServerUrl = fromdisk.RalnolixUrl.ToString();
+                        transfer.Title = fromdisk.Title;
+                        transfer.TransferKey = fromdisk.TransferKey;
                         xmlFile.Add(transfer);
                     }
                 }
-
-                //Set Transfers: ScannedPdf
-                foreach (var item in ini.RalnolixTransfers)
-                {
-                    var fromdisk = item as Original.PdfFromDiskTransfer;
-                    if (fromdisk != null)
-                    {
-                        statisticsPdfFromDisk++;
-                        Trace.TraceInformation(fromdisk.Title);
-                        // A PDF source that requires metadata becomes a Finvoice XML transfer with
-                        // RequirePdf true and no Finvoice identifier, with its district info and
-                        // key kept in Description. Otherwise it maps field for field to a
-                        // ScannedPdfTransfer.
-                        if (fromdisk.RequireMetadata)
-                        {
-                            FinvoiceXmlTransfer transfer = new FinvoiceXmlTransfer();
-                            transfer.Directory = fromdisk.Directory;
-                            transfer.Description = "Converted from [PdfFromDisk]. Districtinfo="+fromdisk.DistrictInfo +" key="+fromdisk.TransferKey.ToString();
-                            transfer.Enabled = fromdisk.Enabled;
-                            transfer.ServerUrl = fromdisk.RalnolixUrl.ToString();
-                            transfer.Title = fromdisk.Title;
-                            transfer.RequirePdf = true;
-                            transfer.FinvoiceIdentifier = null;
-                            xmlFile.Add(transfer);
-                        }
-                        else
-                        {
-                            ScannedPdfTransfer transfer = new ScannedPdfTransfer();
-                            transfer.Directory = fromdisk.Directory;
-                            transfer.DistrictInfo = fromdisk.DistrictInfo;
-                            transfer.Enabled = fromdisk.Enabled;
-                            transfer.ServerUrl = fromdisk.RalnolixUrl.ToString();
-                            transfer.Title = fromdisk.Title;
-                            transfer.TransferKey = fromdisk.TransferKey;
-                            xmlFile.Add(transfer);
-                        }
-                    }
-                }
-
-                //Ini 1.6 Does not have FileCollectorTransfers.
-
-                Trace.TraceInformation("Statistics Xml=" + statisticsXmlFromDisk +
-                                       " pdf="  + statisticsPdfFromDisk +
-                                       " Total=" + statisticsTotal);
             }
-            catch (Exception)
-            {
-                // As in the 1.7 path, From traces the exception and saves no partial xmlFile.
-                throw;
-            }
+
+            //Ini 1.6 Does not have FileCollectorTransfers.
+
+            Trace.TraceInformation("Statistics Xml=" + statisticsXmlFromDisk +
+                                   " pdf="  + statisticsPdfFromDisk +
+                                   " Total=" + statisticsTotal);
         }
 
         /// <summary>
